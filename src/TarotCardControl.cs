@@ -742,6 +742,52 @@ public partial class TarotCardControl : Photon.MonoBehaviour
         p2nowtarot = 1;
     }
 
+    //タロットカードのドロー(奇数ターン)
+    [PunRPC]
+    public void tarotcarddrow()
+    {
+        //nowtarotは最後に引いた番号なので進めてから読む
+        if (cardcontrol.TURN == cardcontrol.PLAYER1 && p1nowtarot < p1tc_game.Length - 1)
+        {
+            p1nowtarot++;
+            drowtcard = p1tc_game[p1nowtarot];
+        }
+        else if (cardcontrol.TURN == cardcontrol.PLAYER2 && p2nowtarot < p2tc_game.Length - 1)
+        {
+            p2nowtarot++;
+            drowtcard = p2tc_game[p2nowtarot];
+        }
+        else
+        {
+            //山札切れ　ドローせずに使用メニューへ
+            tarotcarduse.transform.localPosition = menuposi;
+            return;
+        }
+        //プレハブ名(SALARY=1～HARVEST=29の順)
+        string[] tcname = { "Salary", "Exchange", "Swaphand", "Seven", "Import", "Realization",
+            "Renewal", "Reuse", "Sword", "Cup", "Coin", "Wand", "Oversupply",
+            "Selection", "Dedication", "Return", "Retention", "Advance", "Sale",
+            "Surge", "Suspension", "Ban", "Balance", "Mercy", "Calm", "Plunder",
+            "Double", "Seizure", "Harvest" };
+        //前のドローカードを消して表示
+        if (dtc != null)
+        {
+            DestroyImmediate(dtc);
+        }
+        dtc = (GameObject)Instantiate(Resources.Load(tcname[drowtcard - 1]), dtcposi, q);
+        //手札が4枚ならMAX表示
+        if ((cardcontrol.TURN == cardcontrol.PLAYER1 && p1tc[3] != -1) ||
+            (cardcontrol.TURN == cardcontrol.PLAYER2 && p2tc[3] != -1))
+        {
+            tcd_1();
+        }
+        else
+        {
+            tcd_2();
+        }
+        StartCoroutine(Wait_1time());
+    }
+
     //タロットカードのドローの接続に関わる処理
     [PunRPC]
     void tcd_1()

@@ -1,0 +1,196 @@
+// Stand-in for Photon Unity Networking (PUN) and its server. Not PUN: offline mode makes a
+// one-player room; online, a server is played in this process (lobby, room list, rooms this
+// process made), and a second player never arrives. RPCs run at once on this client.
+// See shared/DESIGN.md.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+namespace Photon
+{
+	public class MonoBehaviour : UnityEngine.MonoBehaviour
+	{
+		public PhotonView photonView { get { return GetComponent<PhotonView>(); } }
+	}
+
+	/// <summary>The callbacks PUN sends, by name, to every script of the scene in the next frame.</summary>
+	public static class Pun
+	{
+		static readonly List<string> pending = new List<string>();
+		internal static void Send(string callback) { pending.Add(callback); }
+		public static void DeliverCallbacks()
+		{
+			string[] now = pending.ToArray();
+			pending.Clear();
+			foreach (string callback in now) Engine.Broadcast(callback);
+		}
+		/// <summary>Back to a new client: offline off, not connected, no rooms.</summary>
+		public static void Reset()
+		{
+			pending.Clear();
+			PhotonNetwork.Reset();
+		}
+	}
+}
+
+namespace ExitGames.Client.Photon
+{
+	public class Hashtable : Dictionary<object, object> { }
+}
+
+[AttributeUsage(AttributeTargets.Method)]
+public sealed class PunRPC : Attribute { }
+
+public enum PhotonTargets { All, Others, MasterClient, AllBuffered }
+
+public class PhotonView : Behaviour
+{
+	/// <summary>Runs the [PunRPC] method of that name on every script of this object: at once
+	/// for All, AllBuffered and MasterClient (this client is the master), for no one on Others.</summary>
+	public void RPC(string methodName, PhotonTargets target, params object[] parameters)
+	{
+		if (target == PhotonTargets.Others) return;
+		bool found = false;
+		foreach (Component c in gameObject.components.ToArray())
+		{
+			if (!(c is UnityEngine.MonoBehaviour) || c.destroyed) continue;
+			MethodInfo m = Engine.Match(Engine.Methods(c.GetType(), methodName).Where(x => x.IsDefined(typeof(PunRPC))), parameters);
+			if (m == null) continue;
+			found = true;
+			try { Engine.Invoke(m, c, parameters); }
+			catch (Exception e) { Engine.Error(e); }
+		}
+		if (!found) Engine.Print("[error] RPC method '" + methodName + "' not found");
+	}
+}
+
+public class RoomOptions
+{
+	public bool isVisible = true;
+	public bool isOpen = true;
+	public byte maxPlayers;
+}
+
+public class RoomInfo
+{
+	public string name { get; internal set; }
+	public int playerCount { get; internal set; }
+	public byte maxPlayers { get; internal set; }
+	public bool open { get; internal set; }
+	public bool visible { get; internal set; }
+}
+
+public class Room : RoomInfo { }
+
+public class PhotonPlayer
+{
+	public string name;
+}
+
+public class PhotonStream
+{
+	readonly Queue<object> data = new Queue<object>();
+	public PhotonStream(bool write) { isWriting = write; }
+	public bool isWriting { get; }
+	public bool isReading { get { return !isWriting; } }
+	public void SendNext(object obj) { data.Enqueue(obj); }
+	public object ReceiveNext() { return data.Dequeue(); }
+}
+
+public class PhotonMessageInfo
+{
+	public PhotonPlayer sender;
+}
+
+public static class PhotonNetwork
+{
+	static readonly List<Room> rooms = new List<Room>();
+	static bool connected;
+	static bool master;
+
+	public static bool offlineMode;
+	public static string playerName = "";
+	public static int sendRate = 20;
+	public static int sendRateOnSerialize = 10;
+	public static bool insideLobby { get; private set; }
+	public static Room room { get; private set; }
+	public static bool inRoom { get { return room != null; } }
+	public static bool isMasterClient { get { return offlineMode || (inRoom && master); } }
+	public static bool isNonMasterClientInRoom { get { return inRoom && !isMasterClient; } }
+
+	internal static void Reset()
+	{
+		rooms.Clear();
+		connected = false;
+		insideLobby = false;
+		room = null;
+		offlineMode = false;
+		playerName = "";
+	}
+
+	/// <summary>Connects to the in-process server and joins its lobby.</summary>
+	public static bool ConnectUsingSettings(string gameVersion)
+	{
+		connected = true;
+		insideLobby = true;
+		Photon.Pun.Send("OnJoinedLobby");
+		return true;
+	}
+
+	public static RoomInfo[] GetRoomList()
+	{
+		return offlineMode || !insideLobby ? new RoomInfo[0] : rooms.Where(r => r.visible && r.open).ToArray();
+	}
+
+	public static bool CreateRoom(string roomName, RoomOptions roomOptions, object typedLobby)
+	{
+		if (!offlineMode && !connected) return false;
+		var made = new Room { name = roomName ?? "", maxPlayers = roomOptions?.maxPlayers ?? 0, open = roomOptions?.isOpen ?? true, visible = roomOptions?.isVisible ?? true };
+		if (!offlineMode) rooms.Add(made);
+		Join(made, true);
+		return true;
+	}
+
+	public static bool CreateRoom(string roomName, bool isVisible, bool isOpen, int maxPlayers)
+	{
+		return CreateRoom(roomName, new RoomOptions { isVisible = isVisible, isOpen = isOpen, maxPlayers = (byte)maxPlayers }, null);
+	}
+
+	/// <summary>Joins an open room with a free place, or sends OnPhotonRandomJoinFailed.</summary>
+	public static bool JoinRandomRoom()
+	{
+		if (offlineMode) return CreateRoom("", new RoomOptions(), null);
+		if (!connected) return false;
+		Room free = rooms.FirstOrDefault(r => r.open && (r.maxPlayers == 0 || r.playerCount < r.maxPlayers));
+		if (free == null) Photon.Pun.Send("OnPhotonRandomJoinFailed");
+		else Join(free, false);
+		return true;
+	}
+
+	static void Join(Room joined, bool asMaster)
+	{
+		LeaveRoom();
+		room = joined;
+		room.playerCount++;
+		master = asMaster;
+		insideLobby = false;
+		Photon.Pun.Send("OnJoinedRoom");
+	}
+
+	static void LeaveRoom()
+	{
+		if (room == null) return;
+		room.playerCount--;
+		if (room.playerCount == 0) rooms.Remove(room);
+		room = null;
+	}
+
+	public static void Disconnect()
+	{
+		LeaveRoom();
+		connected = false;
+		insideLobby = false;
+	}
+}

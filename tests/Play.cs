@@ -1,0 +1,37 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Drives the start as a player does: a scene, typed commands, the printed lines.</summary>
+public sealed class Play : IDisposable
+{
+	public readonly string PrefsFile = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+	public string Output = "";
+
+	public Play() { Environment.SetEnvironmentVariable("GAME_PREFS", PrefsFile); }
+
+	/// <summary>Runs the start on this test's prefs file; fails when a line printed [error].</summary>
+	public string Run(string scene, params string[] commands)
+	{
+		var output = new StringWriter();
+		Program.Run(scene, new StringReader(string.Join("\n", commands) + "\n"), output);
+		Output = output.ToString();
+		Assert.DoesNotContain("[error]", Output);
+		return Output;
+	}
+
+	/// <summary>The value a "prefs KEY" line printed.</summary>
+	public string Pref(string key)
+	{
+		return Output.Split('\n').Last(l => l.StartsWith("[prefs] " + key + " = ")).Substring(("[prefs] " + key + " = ").Length).Trim();
+	}
+
+	/// <summary>Writes prefs lines ("i KEY VALUE") before a run.</summary>
+	public void SetPrefs(params string[] lines) { File.WriteAllLines(PrefsFile, lines); }
+
+	public void Dispose() { File.Delete(PrefsFile); }
+}
