@@ -288,13 +288,14 @@ namespace UnityEngine
 
 		/// <summary>"/A/B" is a path from a root; "A/B" or "A" match at any depth. A bare name finds
 		/// only active objects; along a path the first part must be active. What the scene lacks
-		/// altogether is made, with its parents, active, at the parking spot.</summary>
+		/// altogether is made, with its parents, active, at the parking spot; a prefab's name never is.</summary>
 		public static GameObject Find(string path)
 		{
 			if (path.Trim('/').Length == 0) return null;
 			GameObject hit = Search(path, true);
-			if (hit != null || Search(path, false) != null) return hit;
-			return Make(path.Trim('/').Split('/'));
+			string[] parts = path.Trim('/').Split('/');
+			if (hit != null || Search(path, false) != null || Prefabs.ContainsKey(parts.Last())) return hit;
+			return Make(parts);
 		}
 
 		/// <summary>The first object at this path, by the rules of Find, or with activeOnly false the
