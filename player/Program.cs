@@ -15,7 +15,9 @@ public static class Program
 	public static readonly Dictionary<string, (string path, Type[] scripts)[]> Scenes = new Dictionary<string, (string, Type[])[]>
 	{
 		["title"] = new[] { ("TitleMenu", new[] { typeof(TitleMenu), typeof(BattleSelect) }), ("PV", new[] { typeof(PVControl) }) },
-		["battle_select"] = new[] { ("BattleSelect", new[] { typeof(BattleSelect) }) },
+		// The cpu buttons BattleSelect hides and locks by path are its wired fields cpu1..cpu5.
+		["battle_select"] = new[] { "cpu1", "cpu2", "cpu3", "cpu4", "cpu5" }.Select(cpu => ("/Canvas/Image/" + cpu, new Type[0]))
+			.Append(("BattleSelect", new[] { typeof(BattleSelect) })).ToArray(),
 		["edit_deck"] = new[] { ("DeckMake", new[] { typeof(DeckMake) }) },
 		["shop"] = new[] { ("ShopControl", new[] { typeof(ShopControl) }) },
 		["manual"] = new[] { ("ManualControl", new[] { typeof(ManualControl) }) },
