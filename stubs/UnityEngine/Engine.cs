@@ -35,9 +35,10 @@ namespace UnityEngine
 			internal PendingInvoke(MonoBehaviour target, string method, double time) { this.target = target; this.method = method; this.time = time; }
 		}
 
-		/// <summary>Empties the world: no objects, no scene, time at zero.</summary>
+		/// <summary>Empties the world: no objects (the old ones are destroyed), no scene, time at zero.</summary>
 		public static void Reset()
 		{
+			foreach (GameObject go in roots.ToArray()) DestroyNow(go);
 			roots = new List<GameObject>();
 			scripts = new List<MonoBehaviour>();
 			routines = new List<Coroutine>();
