@@ -10,10 +10,13 @@ public class DeckMakeTests
 
 	/// <summary>Runs edit_deck on a fresh starter save: the title run once, then progress 1 as after
 	/// the name prompt, so that the title does not write the starter deck again on its next start.</summary>
-	static string Edit(Play play, params string[] commands)
+	static string Edit(Play play, params string[] commands) { return Edit(play, new string[0], commands); }
+
+	/// <summary>The same, with more prefs lines added to the starter save.</summary>
+	static string Edit(Play play, string[] prefs, params string[] commands)
 	{
 		play.Run("title", "quit");
-		File.AppendAllLines(play.PrefsFile, new[] { "i progress 1" });
+		File.AppendAllLines(play.PrefsFile, prefs.Prepend("i progress 1"));
 		return play.Run("edit_deck", commands.Append("quit").ToArray());
 	}
 
@@ -61,16 +64,17 @@ public class DeckMakeTests
 	public void AddIsRefusedOnAFullDeckAndAtTheOwnedCount()
 	{
 		using var play = new Play();
-		// Full deck: advance is refused although none is in it (the size check comes first);
-		// with a gap, balance (1 of 1 owned) and advance (0 owned) are refused, wand fills it.
-		string output = Edit(play, "press /a tcadd " + Advance, "press /a tcsubtract " + Wand,
-			"press /a tcadd " + Balance, "press /a tcadd " + Advance, "show /1page/Canvas/total_counter",
-			"show /1page/edit_balance/Balance/counter", "show /1page/edit_advance/Advance/counter", "press /a tcadd " + Wand,
-			"show /1page/Canvas/total_counter", "press /a save_deck", "prefs p1tc_deck0");
+		// One advance owned, none in the deck: refused while the deck is full. With a gap, balance
+		// (1 of 1 owned) is refused and advance fills it; then wand is refused on the full deck.
+		string output = Edit(play, new[] { "i advance_own 1" }, "press /a tcadd " + Advance, "show /1page/edit_advance/Advance/counter",
+			"press /a tcsubtract " + Wand, "press /a tcadd " + Balance, "show /1page/Canvas/total_counter", "show /1page/edit_balance/Balance/counter",
+			"press /a tcadd " + Advance, "press /a tcadd " + Wand, "show /1page/Canvas/total_counter", "show /3page/edit_wand/Wand/counter",
+			"press /a save_deck", "prefs p1tc_deck0");
 		Assert.Equal(2, output.Split("[se] deck").Length - 1);
-		InOrder(output, Label("/1page/Canvas/total_counter", "( 19 / 20 )"), Label("/1page/edit_balance/Balance/counter", "( 1 / 1 )"),
-			Label("/1page/edit_advance/Advance/counter", "( 0 / 0 )"), Label("/1page/Canvas/total_counter", "( 20 / 20 )"), "[scene] title");
-		Assert.Equal(Wand, play.Pref("p1tc_deck0"));
+		InOrder(output, Label("/1page/edit_advance/Advance/counter", "( 0 / 1 )"), Label("/1page/Canvas/total_counter", "( 19 / 20 )"),
+			Label("/1page/edit_balance/Balance/counter", "( 1 / 1 )"), Label("/1page/Canvas/total_counter", "( 20 / 20 )"),
+			Label("/3page/edit_wand/Wand/counter", "( 0 / 1 )"), "[scene] title");
+		Assert.Equal(Advance, play.Pref("p1tc_deck0"));
 	}
 
 	[Fact]
