@@ -18,13 +18,19 @@ namespace Photon
 	/// <summary>The callbacks PUN sends, by name, to every script of the scene in the next frame.</summary>
 	public static class Pun
 	{
-		static readonly List<string> pending = new List<string>();
-		internal static void Send(string callback) { pending.Add(callback); }
+		static readonly List<Action> pending = new List<Action>();
+		internal static void Send(string callback) { pending.Add(() => Engine.Broadcast(callback)); }
+		/// <summary>Online: the request reaches the in-process server in the next frame (server), and
+		/// its answer reaches this client in the frame after (client: sets the state, names the callback).</summary>
+		internal static void Answer(Action server, Func<string> client)
+		{
+			pending.Add(() => { server?.Invoke(); pending.Add(() => { string callback = client(); if (callback != null) Engine.Broadcast(callback); }); });
+		}
 		public static void DeliverCallbacks()
 		{
-			string[] now = pending.ToArray();
+			Action[] now = pending.ToArray();
 			pending.Clear();
-			foreach (string callback in now) Engine.Broadcast(callback);
+			foreach (Action step in now) step();
 		}
 		/// <summary>Back to a new client: offline off, not connected, no rooms.</summary>
 		public static void Reset()
@@ -130,12 +136,15 @@ public static class PhotonNetwork
 		playerName = "";
 	}
 
-	/// <summary>Connects to the in-process server and joins its lobby.</summary>
+	/// <summary>Connects to the in-process server and joins its lobby: insideLobby and OnJoinedLobby
+	/// come with the server's answer. As in PUN, only a disconnected client can connect, and doing so
+	/// ends offline mode and its room.</summary>
 	public static bool ConnectUsingSettings(string gameVersion)
 	{
+		if (connected) return false;
+		if (offlineMode) { offlineMode = false; room = null; }
 		connected = true;
-		insideLobby = true;
-		Photon.Pun.Send("OnJoinedLobby");
+		Photon.Pun.Answer(null, () => { if (!connected) return null; insideLobby = true; return "OnJoinedLobby"; });
 		return true;
 	}
 
@@ -146,10 +155,11 @@ public static class PhotonNetwork
 
 	public static bool CreateRoom(string roomName, RoomOptions roomOptions, object typedLobby)
 	{
-		if (!offlineMode && !connected) return false;
+		// As in PUN, matchmaking online needs a connected client that is not in a room.
+		if (!offlineMode && (!connected || inRoom)) return false;
 		var made = new Room { name = roomName ?? "", maxPlayers = roomOptions?.maxPlayers ?? 0, open = roomOptions?.isOpen ?? true, visible = roomOptions?.isVisible ?? true };
-		if (!offlineMode) rooms.Add(made);
-		Join(made, true);
+		if (offlineMode) { Join(made, true); Photon.Pun.Send("OnJoinedRoom"); }
+		else Photon.Pun.Answer(() => rooms.Add(made), () => { if (connected) return Join(made, true); rooms.Remove(made); return null; });
 		return true;
 	}
 
@@ -162,21 +172,23 @@ public static class PhotonNetwork
 	public static bool JoinRandomRoom()
 	{
 		if (offlineMode) return CreateRoom("", new RoomOptions(), null);
-		if (!connected) return false;
-		Room free = rooms.FirstOrDefault(r => r.open && (r.maxPlayers == 0 || r.playerCount < r.maxPlayers));
-		if (free == null) Photon.Pun.Send("OnPhotonRandomJoinFailed");
-		else Join(free, false);
+		if (!connected || inRoom) return false;
+		Photon.Pun.Answer(null, () =>
+		{
+			Room free = rooms.FirstOrDefault(r => r.open && (r.maxPlayers == 0 || r.playerCount < r.maxPlayers));
+			return !connected ? null : free == null ? "OnPhotonRandomJoinFailed" : Join(free, false);
+		});
 		return true;
 	}
 
-	static void Join(Room joined, bool asMaster)
+	static string Join(Room joined, bool asMaster)
 	{
 		LeaveRoom();
 		room = joined;
 		room.playerCount++;
 		master = asMaster;
 		insideLobby = false;
-		Photon.Pun.Send("OnJoinedRoom");
+		return "OnJoinedRoom";
 	}
 
 	static void LeaveRoom()

@@ -164,9 +164,9 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			Time.now += 1.0 / 60;
-			Photon.Pun.DeliverCallbacks();
 			foreach (MonoBehaviour s in scripts.ToArray())
 				if (Live(s) && !s.started) { s.started = true; Call(s, "Start"); }
+			Photon.Pun.DeliverCallbacks();
 			foreach (MonoBehaviour s in scripts.ToArray())
 				if (Live(s) && s.started) Call(s, "Update");
 			foreach (Coroutine c in routines.ToArray())
