@@ -90,25 +90,18 @@ public class RoomInfo
 
 public class Room : RoomInfo { }
 
-public class PhotonPlayer
-{
-	public string name;
-}
+public class PhotonPlayer { }
 
 public class PhotonStream
 {
 	readonly Queue<object> data = new Queue<object>();
 	public PhotonStream(bool write) { isWriting = write; }
 	public bool isWriting { get; }
-	public bool isReading { get { return !isWriting; } }
 	public void SendNext(object obj) { data.Enqueue(obj); }
 	public object ReceiveNext() { return data.Dequeue(); }
 }
 
-public class PhotonMessageInfo
-{
-	public PhotonPlayer sender;
-}
+public class PhotonMessageInfo { }
 
 public static class PhotonNetwork
 {

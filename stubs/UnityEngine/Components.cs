@@ -12,14 +12,7 @@ namespace UnityEngine
 
 	public class AudioClip : Object { }
 
-	public class Sprite : Object { }
-
-	public class AudioSource : Behaviour
-	{
-		public AudioClip clip;
-		public bool isPlaying { get; private set; }
-		public void Play() { isPlaying = true; }
-	}
+	public class AudioSource : Behaviour { }
 
 	public class Material : Object
 	{

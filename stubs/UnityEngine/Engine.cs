@@ -245,8 +245,6 @@ namespace UnityEngine
 			var source = (GameObject)original;
 			var copy = new GameObject(parent == null ? source.name + "(Clone)" : source.name);
 			copy.active = source.active;
-			copy.layer = source.layer;
-			copy.tag = source.tag;
 			if (parent != null) copy.transform.SetParent(parent);
 			copy.transform.localPosition = source.transform.localPosition;
 			copy.transform.localScale = source.transform.localScale;

@@ -53,8 +53,6 @@ namespace UnityEngine
 		internal bool kept;
 		internal bool asset;
 		public Transform transform { get; private set; }
-		public int layer;
-		public string tag = "Untagged";
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name) : this(name, false) { }
@@ -106,12 +104,6 @@ namespace UnityEngine
 			components.Add(c);
 		}
 
-		public void SendMessage(string methodName, object value = null)
-		{
-			foreach (Component c in components.ToArray())
-				if (c is MonoBehaviour) Engine.CallByName(c, methodName, value == null ? new object[0] : new[] { value }, true);
-		}
-
 		public static GameObject Find(string name) { return Engine.Find(name); }
 	}
 
@@ -121,7 +113,6 @@ namespace UnityEngine
 		public GameObject gameObject { get { return owner; } }
 		public Transform transform { get { return owner.transform; } }
 		public override string name { get { return owner.name; } set { owner.name = value; } }
-		public string tag { get { return owner.tag; } }
 		public T GetComponent<T>() where T : Component { return owner.GetComponent<T>(); }
 		public Component GetComponent(Type type) { return owner.GetComponent(type); }
 	}
@@ -158,8 +149,6 @@ namespace UnityEngine
 			set { localPosition = parentTransform == null ? value : value - parentTransform.position; }
 		}
 		public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
 		public void SetAsLastSibling()
 		{
 			List<Transform> siblings = parentTransform?.children;
@@ -199,7 +188,5 @@ namespace UnityEngine
 			return StartCoroutine((IEnumerator)Engine.CallByName(this, methodName, value == null ? new object[0] : new[] { value }, false));
 		}
 		public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.PendingInvoke(this, methodName, Time.now + time)); }
-		public void SendMessage(string methodName, object value = null) { gameObject.SendMessage(methodName, value); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

@@ -12,7 +12,6 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 		public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
-		public Vector3(float x, float y) : this(x, y, 0) { }
 		public static Vector3 zero { get { return new Vector3(0, 0, 0); } }
 		public static Vector3 one { get { return new Vector3(1, 1, 1); } }
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
@@ -61,7 +60,6 @@ namespace UnityEngine
 	{
 		public float r, g, b, a;
 		public Color(float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-		public Color(float r, float g, float b) : this(r, g, b, 1) { }
 		public static Color white { get { return new Color(1, 1, 1, 1); } }
 	}
 
@@ -125,7 +123,7 @@ namespace UnityEngine
 		public static T Load<T>(string path) where T : Object { return (T)Engine.Asset(path, typeof(T)); }
 	}
 
-	/// <summary>PlayerPrefs kept in a text file, one "KIND KEY VALUE" a line (KIND i, f or s).</summary>
+	/// <summary>PlayerPrefs kept in a text file, one "KIND KEY VALUE" a line (KIND i or s).</summary>
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, object> values = new Dictionary<string, object>();
@@ -133,12 +131,9 @@ namespace UnityEngine
 		public static string FilePath { get { return Environment.GetEnvironmentVariable("GAME_PREFS") is string p && p != "" ? p : "playerprefs.txt"; } }
 
 		public static int GetInt(string key) { return values.TryGetValue(key, out object v) && v is int i ? i : 0; }
-		public static float GetFloat(string key) { return values.TryGetValue(key, out object v) && v is float f ? f : 0; }
 		public static string GetString(string key) { return values.TryGetValue(key, out object v) && v is string s ? s : ""; }
 		public static void SetInt(string key, int value) { values[key] = value; }
-		public static void SetFloat(string key, float value) { values[key] = value; }
 		public static void SetString(string key, string value) { values[key] = value; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
 
 		/// <summary>The stored value as text, or null when the key is missing.</summary>
 		public static string Show(string key)
@@ -156,7 +151,6 @@ namespace UnityEngine
 				if (part.Length < 2) continue;
 				string text = part.Length == 3 ? part[2] : "";
 				if (part[0] == "i") values[part[1]] = int.Parse(text, CultureInfo.InvariantCulture);
-				else if (part[0] == "f") values[part[1]] = float.Parse(text, CultureInfo.InvariantCulture);
 				else values[part[1]] = text;
 			}
 		}
@@ -164,7 +158,7 @@ namespace UnityEngine
 		public static void Save()
 		{
 			File.WriteAllLines(FilePath, values.OrderBy(kv => kv.Key, StringComparer.Ordinal).Select(kv =>
-				(kv.Value is int ? "i " : kv.Value is float ? "f " : "s ") + kv.Key + " " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture)));
+				(kv.Value is int ? "i " : "s ") + kv.Key + " " + Convert.ToString(kv.Value, CultureInfo.InvariantCulture)));
 		}
 	}
 }

@@ -21,7 +21,6 @@ namespace UnityEngine.UI
 	public class Image : Behaviour
 	{
 		public Color color = Color.white;
-		public Sprite sprite;
 	}
 
 	public class Button : Behaviour { }
