@@ -1,0 +1,157 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class MatchRuleTests
+{
+	/// <summary>A match from the title against a CPU, the player's moves chosen from the board as it stands.</summary>
+	sealed class Driver : TextReader
+	{
+		static readonly Vector3 menuposi = new Vector3(2.33f, 0.17f, 0), menuposi2 = new Vector3(0, 3.07f, 0);
+		readonly Queue<string> queued = new Queue<string>();
+		public Func<Driver, string> Move = m => m.Player();
+		public Func<Driver, bool> Stop = m => false;
+		public Action<Driver> Watch = m => { };
+		public int Steps, MaxSteps = 400;
+		/// <summary>The tarot card (prefab name) player 1 plays whenever the card-use prompt shows, if any.</summary>
+		public string Card;
+		public string Output = "";
+		public List<string> Moves = new List<string>();
+
+		public CardControl CC { get { return GameObject.Find("cardset")?.GetComponent<CardControl>(); } }
+		public TarotCardControl TC { get { return GameObject.Find("NP")?.GetComponent<TarotCardControl>(); } }
+
+		public Driver(string cpu, params string[] first)
+		{
+			queued.Enqueue("press /Canvas/cpu click_battle");
+			queued.Enqueue("press " + cpu + " " + cpu + "_battle");
+			foreach (string c in first) queued.Enqueue(c);
+		}
+
+		public override string ReadLine()
+		{
+			if (queued.Count > 0) return queued.Dequeue();
+			if (CC == null || !CC.inroom) return "quit";
+			Watch(this);
+			if (Stop(this) || Steps++ >= MaxSteps) return "quit";
+			string move = Move(this);
+			Moves.Add(move);
+			return move;
+		}
+
+		public static bool At(GameObject go, Vector3 p) { return go != null && go.transform.localPosition == p; }
+
+		/// <summary>Player 1 draws, keeps or throws away, never plays a tarot card, never trades, ends the turn.</summary>
+		public string Player()
+		{
+			CardControl cc = CC; TarotCardControl tc = TC;
+			if (cc.TURN == cc.PLAYER1)
+			{
+				if (At(cc.turnselect, menuposi)) return "press Turnselect senkouselect";
+				if (At(cc.drowturn_MAX, menuposi) && cc.drawcard1 != -1) return "click " + PathOf(cc.dc);
+				if (At(cc.tradingcheck, menuposi)) return "press tradingcheck stocks_trade_menu_no";
+				if (At(cc.toshicheck, menuposi)) return "press toshicheck inventment_menu_no";
+				if (At(tc.tarotdrowturn_MAX, menuposi2) && tc.drowtcard != -1 && Engine.All().Count(g => g.name == tc.dtc.name) == 1) return "click " + tc.dtc.name;
+				if (At(tc.tarotcarduse, menuposi) && tc.drowtcard == -1 && Card != null)
+				{
+					GameObject card = GameObject.Find(Card + "(Clone)");
+					if (card != null && (card == tc.p1tc1 || card == tc.p1tc2 || card == tc.p1tc3 || card == tc.p1tc4)) return "click " + Card + "(Clone)";
+				}
+				if (At(tc.taroteffect, menuposi)) return "click taroteffect";
+				if (At(tc.tarotcarduse, menuposi) || At(tc.tarotdrowturn_MAX, menuposi2) && tc.drowtcard != -1) return "press tarotcarduse tarotcard_donotuse";
+			}
+			return "click";
+		}
+
+		public static string PathOf(GameObject go)
+		{
+			var parts = new List<string>();
+			for (Transform t = go.transform; t != null; t = t.parent) parts.Insert(0, t.gameObject.name);
+			return "/" + string.Join("/", parts);
+		}
+
+		/// <summary>Plays from the title on the Play's prefs file; fails on [error].</summary>
+		public string Run(Play play)
+		{
+			var output = new StringWriter();
+			Program.Run("title", this, output);
+			Output = play.Output = output.ToString();
+			Assert.DoesNotContain("[error]", Output);
+			return Output;
+		}
+	}
+
+	static readonly Vector3 menuposi = new Vector3(2.33f, 0.17f, 0);
+
+	// ---- the four slips of the issue ----
+
+	[Fact]
+	public void PickingASuitToInvestInReachesInvestmentDisplayAsAnRpc()
+	{
+		using var play = new Play();
+		UnityEngine.Random.InitState(1);
+		int stage = 0;
+		var m = new Driver("cpu1");
+		m.Move = x =>
+		{
+			CardControl cc = x.CC;
+			if (cc.TURN != cc.PLAYER1) return x.Player();
+			if (stage == 0 && Driver.At(cc.toshicheck, menuposi)) { stage = 1; return "press toshicheck inventment_menu_yes"; }
+			if (stage == 1 && Driver.At(cc.toshiselect_S, menuposi)) return "click";
+			if (stage == 1 && cc.STOCK_MODE == cc.INVESTING) { stage = 2; return "press suitselect_s menu_update18_9"; }
+			return x.Player();
+		};
+		m.Stop = x => stage == 2;
+		string output = m.Run(play);
+		Assert.Equal(2, stage);
+		Assert.Contains("[text] /Investing/Image/Before/sv_b = 40", output);
+	}
+
+	[Fact]
+	public void PlayingACardDoesNotFireTheCpusBalanceInTheSameSlot()
+	{
+		using var play = new Play();
+		play.SetPrefs(Enumerable.Range(0, 20).Select(i => "i p1tc_deck" + i + " 1").Concat(new[] { "i progress 6", "i money 300" }).ToArray());
+		// On this seed the CPU (diamond deck) holds Balance in its first slot, where the player holds Salary.
+		UnityEngine.Random.InitState(10);
+		int played = 0;
+		var m = new Driver("cpu2") { Card = "Salary" };
+		m.Watch = x =>
+		{
+			if (x.Moves.Count > 0 && x.Moves.Last() == "click Salary(Clone)" && played == 0) played = 1;
+		};
+		m.Stop = x => played == 1 && !Driver.At(x.TC.taroteffect, menuposi) || x.CC.turn_count > 1;
+		string output = m.Run(play);
+		Assert.Equal(1, played);
+		Assert.Contains("[text] /Taroteffect/Image/Text = ボビーは0Dを得た", output);
+		Assert.DoesNotContain("符価が10%", output);
+	}
+
+	[Fact]
+	public void AfterThePileRunsOutNoCardIsDealtThatAHandStillHolds()
+	{
+		using var play = new Play();
+		// The player renews the hand (three new cards) whenever it can, so the pile of 52 runs out in the match.
+		play.SetPrefs(Enumerable.Range(0, 20).Select(i => "i p1tc_deck" + i + " 7").Concat(new[] { "i progress 1", "i money 300" }).ToArray());
+		UnityEngine.Random.InitState(3);
+		int last = 0, reshuffles = 0;
+		var doubles = new List<string>();
+		var m = new Driver("cpu1") { Card = "Renewal", MaxSteps = 300 };
+		m.Watch = x =>
+		{
+			CardControl cc = x.CC;
+			if (cc.nowIcard < last) reshuffles++;
+			last = cc.nowIcard;
+			var held = cc.p1c.Concat(cc.p2c).Where(c => c != -1).ToList();
+			if (held.Count != held.Distinct().Count()) doubles.Add(string.Join(",", cc.p1c) + " / " + string.Join(",", cc.p2c));
+		};
+		m.Stop = x => reshuffles > 0 && x.CC.nowIcard >= 12;
+		string output = m.Run(play);
+		Assert.Equal(1, reshuffles);
+		Assert.Empty(doubles);
+		Assert.Contains("[text] /Taroteffect/Image/Text = カードを引き直しました", output);
+	}
+}
