@@ -154,4 +154,62 @@ public class MatchRuleTests
 		Assert.Empty(doubles);
 		Assert.Contains("[text] /Taroteffect/Image/Text = カードを引き直しました", output);
 	}
+
+	// ---- the rules the match rests on ----
+
+	/// <summary>Player 1's trades, one a turn: buy or sell, the suit, how often trade_plus is pressed.
+	/// Each trade is noted as it is decided: the price, the count, cash and holding before.</summary>
+	static Func<Driver, string> Trades(List<(int price, int count, int cash, int held)> noted, params (string mode, string suit, int plus)[] plan)
+	{
+		int next = 0, pressed = 0;
+		Vector3 menuposi3 = new Vector3(0, 0, 0);
+		return x =>
+		{
+			CardControl cc = x.CC;
+			if (cc.TURN != cc.PLAYER1 || next >= plan.Length) return x.Player();
+			var (mode, suit, plus) = plan[next];
+			GameObject panel = mode == "buy" ? cc.buying : cc.saling;
+			if (Driver.At(cc.tradingcheck, menuposi)) return "press tradingcheck stocks_trade_menu_yes";
+			if (Driver.At(cc.buyandsell, menuposi)) return "press buyandsell stocks_trade_" + (mode == "buy" ? "buy" : "sell");
+			if (Driver.At(cc.toshicheck_buy_S, menuposi) || Driver.At(cc.toshicheck_sell_S, menuposi)) return "click";
+			if (cc.STOCK_MODE != 0 && !Driver.At(panel, menuposi3)) return "click suitselect_" + suit;
+			if (Driver.At(panel, menuposi3) && pressed < plus) { pressed++; return "press " + panel.name + " trade_plus"; }
+			if (Driver.At(panel, menuposi3))
+			{
+				int price = suit == "s" ? cc.s_stock_value : cc.h_stock_value, held = suit == "s" ? cc.P1_s_stock : cc.P1_h_stock;
+				noted.Add((price, (int)typeof(CardControl).GetField("trade_maisu", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(cc), cc.P1_cash, held));
+				next++; pressed = 0;
+				return "press " + panel.name + " trade_decide";
+			}
+			return x.Player();
+		};
+	}
+
+	[Fact]
+	public void TradesCostPriceTimesCountUpToTenSharesTheCashAndTheHolding()
+	{
+		using var play = new Play();
+		UnityEngine.Random.InitState(1);
+		var noted = new List<(int price, int count, int cash, int held)>();
+		var m = new Driver("cpu1") { Move = Trades(noted, ("buy", "s", 11), ("buy", "h", 11), ("sell", "s", 11)) };
+		m.Stop = x => noted.Count == 3 && x.CC.TURN == x.CC.PLAYER2;
+		string[] lines = m.Run(play).Split('\n');
+		Assert.Equal(3, noted.Count);
+		var (price, count, cash, held) = noted[0];
+		// Buying: the count goes up while the cash covers one more share, and never past ten.
+		Assert.Equal(Math.Min(10, cash / price), count);
+		Assert.Contains("[text] /Buying/Image/total = " + price + " × " + count + " = " + price * count, lines);
+		Assert.Contains("[text] /Central_menu/P1/P1_assets/Image/Cash = " + (cash - price * count), lines);
+		Assert.Contains("[text] /Central_menu/P1/P1_stock_s/Image/Stock = " + count, lines);
+		(price, count, cash, held) = noted[1];
+		Assert.True(cash / price < 10, "the second buy is held back by the cash");
+		Assert.Equal(cash / price, count);
+		Assert.Contains("[text] /Central_menu/P1/P1_assets/Image/Cash = " + (cash - price * count), lines);
+		// Selling: the count stops at the shares held and the cash rises by price times count.
+		(price, count, cash, held) = noted[2];
+		Assert.Equal(held, count);
+		Assert.Contains("[text] /Saling/Image/total = " + price + " × " + count + " = " + price * count, lines);
+		Assert.Contains("[text] /Central_menu/P1/P1_assets/Image/Cash = " + (cash + price * count), lines);
+		Assert.Contains("[text] /Central_menu/P1/P1_stock_s/Image/Stock = 0", lines);
+	}
 }
