@@ -19,6 +19,8 @@ public class MatchRuleTests
 		/// <summary>The tarot card (prefab name) player 1 plays whenever the card-use prompt shows, if any.</summary>
 		public string Card;
 		public string Output = "";
+		/// <summary>What the run has printed so far.</summary>
+		public readonly StringWriter Printed = new StringWriter();
 		public List<string> Moves = new List<string>();
 
 		public CardControl CC { get { return GameObject.Find("cardset")?.GetComponent<CardControl>(); } }
@@ -76,9 +78,8 @@ public class MatchRuleTests
 		/// <summary>Plays from the title on the Play's prefs file; fails on [error].</summary>
 		public string Run(Play play)
 		{
-			var output = new StringWriter();
-			Program.Run("title", this, output);
-			Output = play.Output = output.ToString();
+			Program.Run("title", this, Printed);
+			Output = play.Output = Printed.ToString();
 			Assert.DoesNotContain("[error]", Output);
 			return Output;
 		}
@@ -211,5 +212,81 @@ public class MatchRuleTests
 		Assert.Contains("[text] /Saling/Image/total = " + price + " × " + count + " = " + price * count, lines);
 		Assert.Contains("[text] /Central_menu/P1/P1_assets/Image/Cash = " + (cash + price * count), lines);
 		Assert.Contains("[text] /Central_menu/P1/P1_stock_s/Image/Stock = 0", lines);
+	}
+
+	[Fact]
+	public void TheLowerHandTotalChoosesFirstAndWhoeverStartsPaysTheOther50()
+	{
+		using var play = new Play();
+		// Seed 1: the CPU's three cards add up to less; it takes the first turn.
+		UnityEngine.Random.InitState(1);
+		string[] lines = play.Run("title", "press /Canvas/cpu click_battle", "press cpu1 cpu1_battle", "click", "click").Split('\n');
+		CardControl cc = GameObject.Find("cardset").GetComponent<CardControl>();
+		Assert.True(cc.p2cn.Where(c => c != -1).Sum() < cc.p1cn.Where(c => c != -1).Sum());
+		Assert.Contains("[text] /Turnselect/Playername = リズは", lines);
+		Assert.Contains("[text] /Central_menu/P1/P1_assets/Image/Cash = 650", lines);
+		Assert.DoesNotContain("[text] /Central_menu/P2/P2_assets/Image/Cash = 650", lines);
+		Assert.Contains("[text] /Turn_Display/Image/Playername = リズのターンです▼", lines);
+
+		// Seed 2: the player's cards add up to less; passing hands the first turn over and pays nothing.
+		UnityEngine.Random.InitState(2);
+		lines = play.Run("title", "press /Canvas/cpu click_battle", "press cpu1 cpu1_battle", "click", "press Turnselect kokoselect").Split('\n');
+		cc = GameObject.Find("cardset").GetComponent<CardControl>();
+		Assert.True(cc.p1cn.Where(c => c != -1).Sum() < cc.p2cn.Where(c => c != -1).Sum());
+		Assert.Contains("[text] /Turnselect/Playername = ボビーは", lines);
+		Assert.Equal(cc.PLAYER2, cc.TURN);
+		Assert.Contains("[text] /Turn_Display/Image/Playername = リズのターンです▼", lines);
+		Assert.DoesNotContain(lines, l => l.EndsWith("_assets/Image/Cash = 650"));
+	}
+
+	[Fact]
+	public void TheFirstSettlementAfterEightTurnsPaysDividendsAndThe300Bonus()
+	{
+		using var play = new Play();
+		UnityEngine.Random.InitState(1);
+		var noted = new List<(int price, int count, int cash, int held)>();
+		int turns = -1, cash = -1, held = 0, cpuHeld = 0, price = 0;
+		var m = new Driver("cpu1") { Move = Trades(noted, ("buy", "s", 5)) };
+		m.Watch = x =>
+		{
+			CardControl cc = x.CC;
+			if (cash < 0 && Driver.At(cc.kessan_S, menuposi))
+			{
+				turns = cc.turn_count; cash = cc.P1_cash; held = cc.P1_s_stock; cpuHeld = cc.P2_s_stock; price = cc.s_stock_value;
+			}
+		};
+		m.Stop = x => cash >= 0 && x.CC.P1_cash != cash;
+		string[] lines = m.Run(play).Split('\n');
+		Assert.Equal(8, turns);
+		Assert.Equal(5, held);
+		// A fifth of the value held, rounded up; halved (up) when the CPU holds more of that suit.
+		double dividend = Math.Ceiling(held * price * 0.2);
+		if (cpuHeld > held) dividend = Math.Ceiling(dividend / 2.0);
+		Assert.Contains("[text] /Kessan/Image/Player1/s_h = " + dividend, lines);
+		Assert.Contains("[text] /Kessan/Image/Player1/Bonus = 300", lines);
+		Assert.Contains("[text] /Kessan/Image/Player1/total_1 = " + (300 + dividend), lines);
+		Assert.Contains("[text] /Central_menu/P1/P1_assets/Image/Cash = " + (cash + 300 + (int)dividend), lines);
+	}
+
+	[Fact]
+	public void AMatchEndsWhenThePlayerOnTurnHas3000()
+	{
+		using var play = new Play();
+		UnityEngine.Random.InitState(5);
+		int winner = 0, assets = 0;
+		var m = new Driver("cpu1") { MaxSteps = 300 };
+		m.Watch = x =>
+		{
+			CardControl cc = x.CC;
+			int a1 = (int)typeof(CardControl).GetField("P1_assets", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(cc);
+			int a2 = (int)typeof(CardControl).GetField("P2_assets", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(cc);
+			if (winner == 0 && Driver.At(cc.game_clear, menuposi)) { winner = cc.TURN; assets = cc.TURN == cc.PLAYER1 ? a1 : a2; }
+		};
+		m.Stop = x => winner != 0;
+		string[] lines = m.Run(play).Split('\n');
+		Assert.Equal(2, winner);
+		Assert.True(assets >= 3000, "the winner has " + assets);
+		Assert.Contains("[text] /Game_Clear/Image/Playername = リズ", lines);
+		Assert.Contains("[text] /Game_Clear/Image/goal_value = 3000Dを達成しました", lines);
 	}
 }
