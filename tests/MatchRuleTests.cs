@@ -156,6 +156,41 @@ public class MatchRuleTests
 		Assert.Contains("[text] /Taroteffect/Image/Text = カードを引き直しました", output);
 	}
 
+	[Fact]
+	public void EveryRedrawFromTheLastCardOfThePileSkipsTheCardsStillHeld()
+	{
+		using var play = new Play();
+		UnityEngine.Random.InitState(1);
+		var m = new Driver("cpu1", "click") { Stop = x => true };
+		m.Run(play);
+		CardControl cc = GameObject.Find("cardset").GetComponent<CardControl>();
+		TarotCardControl tc = GameObject.Find("NP").GetComponent<TarotCardControl>();
+		// The pile is reached only through cards and long matches, so each draw site is called
+		// here with one card left in the pile; the reshuffle must not deal a card a hand holds.
+		var sites = new (string name, Action draw, Func<int[]> drawn)[]
+		{
+			("draw", () => cc.draw(), () => new[] { cc.drawcard1 }),
+			("ed_1", () => cc.photonView.RPC("ed_1", PhotonTargets.All), () => new[] { cc.drawcard1 }),
+			("seven_do", () => cc.seven_do(), () => new[] { cc.drawcard2 }),
+			("sword_do", () => cc.sword_do(), () => new[] { cc.drawcard2 }),
+			("heart_do", () => cc.heart_do(), () => new[] { cc.drawcard2 }),
+			("diamond_do", () => cc.diamond_do(), () => new[] { cc.drawcard2 }),
+			("clover_do", () => cc.clover_do(), () => new[] { cc.drawcard2 }),
+			("renewal_do", () => cc.renewal_do(), () => new int[0]),
+			("retention_do", () => { tc.cardtarget = 1; cc.retention_do(); }, () => new int[0]),
+		};
+		var wrong = new List<string>();
+		foreach (var (name, draw, drawn) in sites)
+		{
+			cc.nowIcard = cc.carduse.Length - 1;
+			draw();
+			var held = cc.p1c.Concat(cc.p2c).Where(c => c != -1).ToList();
+			if (held.Count != held.Distinct().Count() || drawn().Any(held.Contains))
+				wrong.Add(name + ": " + string.Join(",", drawn()) + " / " + string.Join(",", cc.p1c) + " / " + string.Join(",", cc.p2c));
+		}
+		Assert.Empty(wrong);
+	}
+
 	// ---- the rules the match rests on ----
 
 	/// <summary>Player 1's trades, one a turn: buy or sell, the suit, how often trade_plus is pressed.
