@@ -112,23 +112,25 @@ public class MatchRuleTests
 	}
 
 	[Fact]
-	public void PlayingACardDoesNotFireTheCpusBalanceInTheSameSlot()
+	public void PlayingACardDoesNotFireTheCpusBalanceOrMercyInTheSameSlot()
 	{
-		using var play = new Play();
-		play.SetPrefs(Enumerable.Range(0, 20).Select(i => "i p1tc_deck" + i + " 1").Concat(new[] { "i progress 6", "i money 300" }).ToArray());
-		// On this seed the CPU (diamond deck) holds Balance in its first slot, where the player holds Salary.
-		UnityEngine.Random.InitState(10);
-		int played = 0;
-		var m = new Driver("cpu2") { Card = "Salary" };
-		m.Watch = x =>
+		// On seed 10 the CPU holds Balance (diamond deck, cpu2) or Mercy (club deck, cpu3) in its
+		// first slot, where the player holds Salary.
+		foreach (string cpu in new[] { "cpu2", "cpu3" })
 		{
-			if (x.Moves.Count > 0 && x.Moves.Last() == "click Salary(Clone)" && played == 0) played = 1;
-		};
-		m.Stop = x => played == 1 && !Driver.At(x.TC.taroteffect, menuposi) || x.CC.turn_count > 1;
-		string output = m.Run(play);
-		Assert.Equal(1, played);
-		Assert.Contains("[text] /Taroteffect/Image/Text = ボビーは0Dを得た", output);
-		Assert.DoesNotContain("符価が10%", output);
+			using var play = new Play();
+			play.SetPrefs(Enumerable.Range(0, 20).Select(i => "i p1tc_deck" + i + " 1").Concat(new[] { "i progress 6", "i money 300" }).ToArray());
+			UnityEngine.Random.InitState(10);
+			bool played = false;
+			var m = new Driver(cpu) { Card = "Salary" };
+			m.Watch = x => played |= x.Moves.LastOrDefault() == "click Salary(Clone)";
+			m.Stop = x => played && !Driver.At(x.TC.taroteffect, menuposi) || x.CC.turn_count > 1;
+			string output = m.Run(play);
+			Assert.True(played, cpu);
+			Assert.Equal(cpu == "cpu2" ? 23 : 24, m.TC.p2tc[0]);
+			Assert.Matches(@"\[text\] /Taroteffect/Image/Text = \S+は0Dを得た", output);
+			Assert.DoesNotContain("符価が10%", output);
+		}
 	}
 
 	[Fact]
