@@ -46,7 +46,7 @@ public class MatchRuleTests
 
 		public static bool At(GameObject go, Vector3 p) { return go != null && go.transform.localPosition == p; }
 
-		/// <summary>Player 1 draws, keeps or throws away, never plays a tarot card, never trades, ends the turn.</summary>
+		/// <summary>Player 1 draws, keeps or throws away (50), plays only the tarot card named Card, never trades, ends the turn.</summary>
 		public string Player()
 		{
 			CardControl cc = CC; TarotCardControl tc = TC;
