@@ -5,19 +5,6 @@ using Xunit;
 /// <summary>Battle select: opponents by progress, menu help, and starting a CPU or story match.</summary>
 public class BattleSelectTests
 {
-	/// <summary>A save after the first launch, then these "i KEY VALUE" lines put over it.</summary>
-	static void Save(Play play, params string[] changes)
-	{
-		play.Run("title", "type playername_initial Alice", "press /Canvas/namedicide/ok namedicide_ok", "press /Canvas/initial/ok initial_ok");
-		var lines = File.ReadAllLines(play.PrefsFile).ToList();
-		foreach (string change in changes)
-		{
-			lines.RemoveAll(l => l.Split(' ')[1] == change.Split(' ')[1]);
-			lines.Add(change);
-		}
-		play.SetPrefs(lines.ToArray());
-	}
-
 	static string[] Lines(string output, string start)
 	{
 		return output.Replace("\r", "").Split('\n').Where(l => l.StartsWith(start)).ToArray();
@@ -33,7 +20,7 @@ public class BattleSelectTests
 	public void ProgressUnlocksTheOpponents(int progress, int shown)
 	{
 		using var play = new Play();
-		Save(play, "i progress " + progress);
+		play.Save("Alice", "i progress " + progress);
 		string output = play.Run("battle_select", Enumerable.Range(1, 5).Select(n => "show /Canvas/Image/cpu" + n).ToArray());
 		Assert.Equal(Enumerable.Range(1, 5).Select(n => "[show] /Canvas/Image/cpu" + n + " active=" + (n <= shown)),
 			Lines(output, "[show] ").Select(l => l.Substring(0, l.IndexOf(" pos="))));
@@ -43,7 +30,7 @@ public class BattleSelectTests
 	public void HoveringAnOpponentOrBackPrintsItsHelpLine()
 	{
 		using var play = new Play();
-		Save(play, "i progress 6");
+		play.Save("Alice", "i progress 6");
 		string output = play.Run("battle_select", "hover cpu1", "hover cpu2", "hover cpu3", "hover cpu4", "hover cpu5", "hover back", "click",
 			"show display_menu");
 		Assert.Equal(new[] { "バランスタイプ", "ダイヤタイプ", "クラブタイプ", "スペードタイプ", "ハートタイプ", "タイトルに戻ります", "" }
@@ -55,7 +42,7 @@ public class BattleSelectTests
 	public void AHiddenOpponentGivesNoHelpLine()
 	{
 		using var play = new Play();
-		Save(play, "i progress 1");
+		play.Save("Alice", "i progress 1");
 		string output = play.Run("battle_select", "hover cpu1", "hover cpu2");
 		Assert.Equal(new[] { "[text] /Canvas/Image/menu/Text = バランスタイプ", "[text] /Canvas/Image/menu/Text = " }, Lines(output, "[text] "));
 	}
@@ -64,7 +51,7 @@ public class BattleSelectTests
 	public void ModoruGoesBackToTheTitle()
 	{
 		using var play = new Play();
-		Save(play);
+		play.Save("Alice");
 		string output = play.Run("battle_select", "press /Canvas/Image/modoru modoru");
 		Assert.Equal(new[] { "[scene] battle_select", "[scene] title" }, Lines(output, "[scene] "));
 	}
@@ -78,7 +65,7 @@ public class BattleSelectTests
 	public void ACpuButtonStartsItsMatch(int cpu, string opponent)
 	{
 		using var play = new Play();
-		Save(play, "i progress 6");
+		play.Save("Alice", "i progress 6");
 		BattleSelect.BATTLEMODE = 0;
 		string output = play.Run("battle_select", "press /Canvas/Image/cpu" + cpu + " cpu" + cpu + "_battle");
 		Assert.Equal(cpu + 1, BattleSelect.BATTLEMODE);
@@ -91,7 +78,7 @@ public class BattleSelectTests
 	public void StoryStartsTheFirstRoundFromTheTitle()
 	{
 		using var play = new Play();
-		Save(play);
+		play.Save("Alice");
 		BattleSelect.BATTLEMODE = 0;
 		string output = play.Run("title", "press /Canvas/story story_battle");
 		Assert.Equal(7, BattleSelect.BATTLEMODE);
@@ -103,7 +90,7 @@ public class BattleSelectTests
 	public void AGapInTheDeckAsksBeforeACpuMatch()
 	{
 		using var play = new Play();
-		Save(play, "i progress 6", "i p1tc_deck7 -1");
+		play.Save("Alice", "i progress 6", "i p1tc_deck7 -1");
 		string output = play.Run("battle_select", "press /Canvas/Image/cpu3 cpu3_battle", "show defaultcheck",
 			"press /Canvas/Image/cpu1 cpu1_battle", "press /Canvas/Image/modoru modoru",
 			"press /defaultcheck/no defaultcheck_no", "show defaultcheck", "prefs defaultdeck", "press /Canvas/Image/modoru modoru");
@@ -124,7 +111,7 @@ public class BattleSelectTests
 	public void AGapInTheDeckAsksBeforeTheStoryAndLocksTheTitle()
 	{
 		using var play = new Play();
-		Save(play, "i p1tc_deck0 0");
+		play.Save("Alice", "i p1tc_deck0 0");
 		string output = play.Run("title", "press /Canvas/story story_battle", "show defaultcheck", "press /Canvas/shop click_shop",
 			"press /defaultcheck/no defaultcheck_no", "show defaultcheck", "prefs defaultdeck", "press /Canvas/shop click_shop");
 		Assert.Equal(new[] { "[show] defaultcheck active=True pos=(0, 1, 0)", "[show] defaultcheck active=True pos=(-0.18, -15.364418, 0)" },

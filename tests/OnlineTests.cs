@@ -17,7 +17,7 @@ public class OnlineTests
 	static Play Saved(string name)
 	{
 		var play = new Play();
-		play.Run("title", "type playername_initial " + name, "press /Canvas/namedicide/ok namedicide_ok", "press /Canvas/initial/ok initial_ok");
+		play.Save(name);
 		return play;
 	}
 

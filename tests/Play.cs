@@ -33,5 +33,18 @@ public sealed class Play : IDisposable
 	/// <summary>Writes prefs lines ("i KEY VALUE") before a run.</summary>
 	public void SetPrefs(params string[] lines) { File.WriteAllLines(PrefsFile, lines); }
 
+	/// <summary>A save after the first launch with this name, then these "i KEY VALUE" lines put over it.</summary>
+	public void Save(string name, params string[] changes)
+	{
+		Run("title", "type playername_initial " + name, "press /Canvas/namedicide/ok namedicide_ok", "press /Canvas/initial/ok initial_ok");
+		var lines = File.ReadAllLines(PrefsFile).ToList();
+		foreach (string change in changes)
+		{
+			lines.RemoveAll(l => l.Split(' ')[1] == change.Split(' ')[1]);
+			lines.Add(change);
+		}
+		SetPrefs(lines.ToArray());
+	}
+
 	public void Dispose() { File.Delete(PrefsFile); }
 }

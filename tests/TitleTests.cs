@@ -7,19 +7,6 @@ public class TitleTests
 {
 	const string Parked = "pos=(-0.18, -15.364418, 0)";
 
-	/// <summary>A save after the first launch (named Alice), then these "i KEY VALUE" lines put over it.</summary>
-	static void Save(Play play, params string[] changes)
-	{
-		play.Run("title", "type playername_initial Alice", "press /Canvas/namedicide/ok namedicide_ok", "press /Canvas/initial/ok initial_ok");
-		var lines = File.ReadAllLines(play.PrefsFile).ToList();
-		foreach (string change in changes)
-		{
-			lines.RemoveAll(l => l.Split(' ')[1] == change.Split(' ')[1]);
-			lines.Add(change);
-		}
-		play.SetPrefs(lines.ToArray());
-	}
-
 	static readonly string[] Own = { "advance", "balance", "ban", "calm", "coin", "cup", "dedication", "double", "exchange", "harvest",
 		"import", "mercy", "oversupply", "plunder", "realization", "renewal", "retention", "return", "reuse", "salary", "sale",
 		"seizure", "selection", "seven", "surge", "suspension", "swaphand", "sword", "wand" };
@@ -87,7 +74,7 @@ public class TitleTests
 	public void TitleStartReadsTheSoundFlagsIntoTheTogglesAndClearsDefaultDeck()
 	{
 		using var play = new Play();
-		Save(play, "i BGM 1", "i SE 0", "i defaultdeck 1");
+		play.Save("Alice", "i BGM 1", "i SE 0", "i defaultdeck 1");
 		string output = play.Run("title", "show bgmtoggle", "show setoggle", "show playername", "prefs defaultdeck");
 		Assert.Contains("[show] bgmtoggle active=True " + Parked + " toggle=off", output);
 		Assert.Contains("[show] setoggle active=True " + Parked + " toggle=on", output);
@@ -99,7 +86,7 @@ public class TitleTests
 	public void OptionsStoreSoundFlagsAndNameAndShowTheCredits()
 	{
 		using var play = new Play();
-		Save(play);
+		play.Save("Alice");
 		string output = play.Run("title", "press /Canvas/option option_button", "show OPTION",
 			"toggle bgmtoggle off", "press /OPTION/bgm bgmonoff", "prefs BGM", "toggle bgmtoggle on", "press /OPTION/bgm bgmonoff", "prefs BGM",
 			"toggle setoggle off", "press /OPTION/se seonoff", "prefs SE", "toggle setoggle on", "press /OPTION/se seonoff", "prefs SE",
@@ -118,7 +105,7 @@ public class TitleTests
 	public void ResetAsksFirstThenRewritesTheStarterDataKeepingTheName()
 	{
 		using var play = new Play();
-		Save(play, "i money 50", "i wand_own 3", "i p1tc_deck4 -1", "i progress 4", "s playername Bob");
+		play.Save("Alice", "i money 50", "i wand_own 3", "i p1tc_deck4 -1", "i progress 4", "s playername Bob");
 		string output = play.Run("title", "press /Canvas/option option_button", "press /OPTION/reset reset_button", "show reset_menu",
 			"press /OPTION/modoru option_modoru", "press /OPTION/credit credit_button", "press /OPTION/manual click_manual",
 			"show OPTION", "show /credit", "press /reset_menu/no reset_button_no", "show reset_menu", "prefs money progress",
@@ -141,7 +128,7 @@ public class TitleTests
 	public void HoveringAMenuButtonPrintsItsHelpLine()
 	{
 		using var play = new Play();
-		Save(play);
+		play.Save("Alice");
 		string output = play.Run("title", "hover story", "hover free", "hover net", "hover manual", "hover deck", "hover option", "click",
 			"show display_menu");
 		string[] texts = output.Split('\n').Where(l => l.StartsWith("[text] ")).ToArray();
@@ -159,7 +146,7 @@ public class TitleTests
 	public void MenuButtonsLoadTheirScreens(string button, string scene)
 	{
 		using var play = new Play();
-		Save(play);
+		play.Save("Alice");
 		string output = play.Run("title", "press /Canvas/option option_button", "press " + button);
 		Assert.Contains("[se] click\n[scene] " + scene + "\n", output.Replace("\r", ""));
 	}
