@@ -303,12 +303,30 @@ namespace UnityEngine
 		{
 			bool rooted = path.StartsWith("/");
 			string[] parts = path.Trim('/').Split('/');
-			foreach (GameObject start in Walk(roots))
+			foreach (GameObject start in roots)
 			{
-				if (start.name != parts[0] || (rooted && start.transform.parent != null)) continue;
-				GameObject hit = Descend(start, parts, 1);
-				if (hit != null && (!activeOnly || (start.activeInHierarchy && (parts.Length > 1 || hit.activeInHierarchy)))) return hit;
+				GameObject hit = rooted ? Hit(start, parts, activeOnly) : Deep(start, parts, activeOnly);
+				if (hit != null) return hit;
 			}
+			return null;
+		}
+
+		/// <summary>The hit at this object or below it, parents first (the order of Walk).</summary>
+		static GameObject Deep(GameObject start, string[] parts, bool activeOnly)
+		{
+			GameObject hit = Hit(start, parts, activeOnly);
+			if (hit != null) return hit;
+			List<Transform> children = start.transform.children;
+			for (int c = 0; c < children.Count; c++)
+				if ((hit = Deep(children[c].gameObject, parts, activeOnly)) != null) return hit;
+			return null;
+		}
+
+		static GameObject Hit(GameObject start, string[] parts, bool activeOnly)
+		{
+			if (start.name != parts[0]) return null;
+			GameObject hit = Descend(start, parts, 1);
+			if (hit != null && (!activeOnly || (start.activeInHierarchy && (parts.Length > 1 || hit.activeInHierarchy)))) return hit;
 			return null;
 		}
 
