@@ -803,6 +803,7 @@ public partial class CardControl : Photon.MonoBehaviour
 	/// master client to apply the pending investment. Order matters: the "Before" values are
 	/// captured before idisplay changes the totals.
 	/// </summary>
+	[PunRPC]
 	public void investment_display()	// IN_INvestment
 	{
 		// text display
