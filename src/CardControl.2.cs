@@ -320,11 +320,12 @@ public partial class CardControl : Photon.MonoBehaviour {
 			// or they will read different cards from carduse.
 			nowIcard++;
 			
-			// When the pile is used up, the master client is asked to reshuffle. carduse[nowIcard]
-			// is still read right after this, in the same call, before that RPC has run.
+			// When the pile is used up, the master client is asked to reshuffle. reuse_do leaves
+			// nowIcard on the last card still held, so it is moved on one before the read.
 			if(nowIcard == carduse.Length)
 			{
 				photonView.RPC("reuse_do",PhotonTargets.MasterClient);
+				nowIcard++;
 			}
 
 			// drawcard1 holds the pending card until ed places it into a hand slot and sets it
@@ -393,6 +394,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 		if(nowIcard == carduse.Length)
 		{
 			photonView.RPC("reuse_do",PhotonTargets.MasterClient);
+			nowIcard++;
 		}
 
 		drawcard1 = carduse[nowIcard];

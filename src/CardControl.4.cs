@@ -328,10 +328,11 @@ public partial class CardControl : Photon.MonoBehaviour {
 		nowIcard += 1;
 
 		// Once the index reaches the array length, the master client is asked to run reuse_do.
-		// This is an RPC, so it runs later, not before the read below.
+		// That leaves nowIcard on the last card still held, so it is moved on one before the read.
 		if(nowIcard == carduse.Length)
 		{
 			photonView.RPC ("reuse_do", PhotonTargets.MasterClient);
+			nowIcard++;
 		}
 
 		// drawcard2 is the deck slot's value. Icard converts it to the card number used for rank

@@ -71,6 +71,7 @@ public partial class CardControl : Photon.MonoBehaviour {
         nowIcard += 1;
         if (nowIcard == carduse.Length) {
             photonView.RPC("reuse_do", PhotonTargets.MasterClient);
+            nowIcard++;
         }
         drawcard2 = carduse[nowIcard];
         // Icard values 0 to 51 split into a number from 1 to 13 and a group from 0 to 3. For
@@ -505,6 +506,7 @@ public partial class CardControl : Photon.MonoBehaviour {
                 nowIcard += 1;       //山札の参照を変更
                 if (nowIcard == carduse.Length) {
                     photonView.RPC("reuse_do", PhotonTargets.MasterClient);
+                    nowIcard++;
                 }
                 p1c[i] = carduse[nowIcard];     //プレイヤーのカード配列に格納
                 // Same derivation as the drawn card: a number from 1 to 13 and a group from 0 to
@@ -551,6 +553,7 @@ public partial class CardControl : Photon.MonoBehaviour {
                 nowIcard  = nowIcard + 1;       //山札の参照を変更
                 if (nowIcard == carduse.Length) {
                     photonView.RPC("reuse_do", PhotonTargets.MasterClient);
+                    nowIcard++;
                 }
                 p2c[i] = carduse[nowIcard];     //プレイヤーのカード配列に格納
                 p2cn[i] = 1 + (Icard[p2c[i]] % 13);

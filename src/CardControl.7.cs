@@ -238,6 +238,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 					// work.
 					if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 						photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
+						nowIcard++;
 					}
 					p1c [0] = carduse [nowIcard]; //山札からめくる
 					// Rank is 1 to 13 and suit is Icard / 13. For example, an Icard value of 27
@@ -251,6 +252,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 					nowIcard++;//山札からめくった枚数を＋１
 					if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 						photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
+						nowIcard++;
 					}
 					p1c [1] = carduse [nowIcard];//山札からめくる
 					p1cn [1] = 1 + Icard [p1c [1]] % 13;
@@ -261,6 +263,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 					nowIcard++;//山札からめくった枚数を＋１
 					if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 						photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
+						nowIcard++;
 					}
 					p1c [2] = carduse [nowIcard];//山札からめくる
 					p1cn [2] = 1 + Icard [p1c [2]] % 13;
@@ -271,6 +274,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 					nowIcard++;//山札からめくった枚数を＋１
 					if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 						photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
+						nowIcard++;
 					}
 					p1c [3] = carduse [nowIcard];//山札からめくる
 					p1cn [3] = 1 + Icard [p1c [3]] % 13;
@@ -281,6 +285,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 					nowIcard++;//山札からめくった枚数を＋１
 					if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 						photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
+						nowIcard++;
 					}
 					p1c [4] = carduse [nowIcard];//山札からめくる
 					p1cn [4] = 1 + Icard [p1c [4]] % 13;
@@ -295,6 +300,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 						nowIcard++;//山札からめくった枚数を＋１
 						if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 							photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
+							nowIcard++;
 						}
 						p2c [0] = carduse [nowIcard];//山札からめくる
 						p2cn [0] = 1 + Icard [p2c [0]] % 13;
@@ -305,6 +311,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 						nowIcard++;//山札からめくった枚数を＋１
 						if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 							photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
+							nowIcard++;
 						}
 						p2c [1] = carduse [nowIcard];//山札からめくる
 						p2cn [1] = 1 + Icard [p2c [1]] % 13;
@@ -315,6 +322,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 						nowIcard++;//山札からめくった枚数を＋１
 						if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 							photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
+							nowIcard++;
 						}
 						p2c [2] = carduse [nowIcard];//山札からめくる
 						p2cn [2] = 1 + Icard [p2c [2]] % 13;
@@ -325,6 +333,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 						nowIcard++;//山札からめくった枚数を＋１
 						if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 							photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
+							nowIcard++;
 						}
 						p2c [3] = carduse [nowIcard];//山札からめくる
 						p2cn [3] = 1 + Icard [p2c [3]] % 13;
@@ -335,6 +344,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 						nowIcard++;//山札からめくった枚数を＋１
 						if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 							photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
+							nowIcard++;
 						}
 						p2c [4] = carduse [nowIcard];//山札からめくる
 						p2cn [4] = 1 + Icard [p2c [4]] % 13;
