@@ -812,7 +812,7 @@ public partial class TarotCardControl : Photon.MonoBehaviour {
       {
         p2tc2 = (GameObject)Resources.Load("Harvest");
       }
-      p2tc2 = (GameObject)Instantiate(p2tc2, p2tc1posi, q);
+      p2tc2 = (GameObject)Instantiate(p2tc2, p2tc2posi, q);
     }
 
 
