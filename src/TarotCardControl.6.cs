@@ -305,28 +305,28 @@ public partial class TarotCardControl : Photon.MonoBehaviour {
         {
             return;
         }
-        // Player 1's list is checked before player 2's, and only the first match fires. The
-        // highlight is sent between the two halves of the effect so that all clients see it.
-        if ((p1tc[i] == BALANCE) && (cardcontrol.P1_cash >= balance_cost))
+        // Only the list of the player whose turn it is is checked. The highlight is sent between
+        // the two halves of the effect so that all clients see it.
+        if (cardcontrol.TURN == cardcontrol.PLAYER1 && (p1tc[i] == BALANCE) && (cardcontrol.P1_cash >= balance_cost))
         {
             photonView.RPC("balance2", PhotonTargets.MasterClient);
             photonView.RPC("tcselect1", PhotonTargets.All, selecttc);
             photonView.RPC("balance1", PhotonTargets.MasterClient);
         }
-        else if (p1tc[i] == MERCY && cardcontrol.P1_cash >= mercy_cost)
+        else if (cardcontrol.TURN == cardcontrol.PLAYER1 && p1tc[i] == MERCY && cardcontrol.P1_cash >= mercy_cost)
         {
             photonView.RPC("mercy2", PhotonTargets.MasterClient);
             photonView.RPC("tcselect1", PhotonTargets.All, selecttc);
             photonView.RPC("mercy1", PhotonTargets.MasterClient);
         }
 
-        else if ((p2tc[i] == BALANCE) && (cardcontrol.P2_cash >= balance_cost))
+        else if (cardcontrol.TURN == cardcontrol.PLAYER2 && (p2tc[i] == BALANCE) && (cardcontrol.P2_cash >= balance_cost))
         {
             photonView.RPC("balance2", PhotonTargets.MasterClient);
             photonView.RPC("tcselect1", PhotonTargets.All, selecttc);
             photonView.RPC("balance1", PhotonTargets.MasterClient);
         }
-        else if (p2tc[i] == MERCY && cardcontrol.P2_cash >= mercy_cost)
+        else if (cardcontrol.TURN == cardcontrol.PLAYER2 && p2tc[i] == MERCY && cardcontrol.P2_cash >= mercy_cost)
         {
             photonView.RPC("mercy2", PhotonTargets.MasterClient);
             photonView.RPC("tcselect1", PhotonTargets.All, selecttc);
