@@ -864,7 +864,7 @@ public class NaturalPhenomenon : Photon.MonoBehaviour
 	/// turned on while still connected. The title scene then loads without a room.
 	/// </summary>
 	void titleback_yes(){
-        Sound.PlaySe("se_modoru", -1);
+        Sound.PlaySe("modoru", -1);
 		PhotonNetwork.Disconnect();
 		PhotonNetwork.offlineMode = true;
 		Application.LoadLevel("title");
