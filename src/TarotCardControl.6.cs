@@ -305,8 +305,8 @@ public partial class TarotCardControl : Photon.MonoBehaviour {
         {
             return;
         }
-        // Only the list of the player whose turn it is is checked. The highlight is sent between
-        // the two halves of the effect so that all clients see it.
+        // Only the slots of the player on turn are checked. The highlight is sent between the two
+        // halves of the effect so that all clients see it.
         if (cardcontrol.TURN == cardcontrol.PLAYER1 && (p1tc[i] == BALANCE) && (cardcontrol.P1_cash >= balance_cost))
         {
             photonView.RPC("balance2", PhotonTargets.MasterClient);
