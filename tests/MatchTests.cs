@@ -21,7 +21,10 @@ public class MatchTests
 		"Balance", "Mercy", "Calm", "Plunder", "Double", "Seizure", "Harvest" };
 
 	/// <summary>Feeds the start one command at a time: a look at the board (show lines, no frames), then
-	/// the simple player's move, until the result is shown or the clicks run out.</summary>
+	/// the simple player's move, until the result is shown or the moves run out. On the CPU's turn it
+	/// clicks; on its own it goes first, draws, discards a drawn card on a full hand, never plays a
+	/// tarot card, buys up to ten spades and invests every hand card but the clubs in spades (a
+	/// passive player trades and invests nothing), and sells three shares when cash is short.</summary>
 	sealed class Player : TextReader
 	{
 		readonly StringWriter output;
@@ -31,9 +34,8 @@ public class MatchTests
 		public bool Done, Passive;
 		/// <summary>Full hands met on the player's turn: trump, tarot.</summary>
 		public int FullTrump, FullTarot;
-		/// <summary>Ends the play early when this holds on the output so far; Then runs before the end.</summary>
+		/// <summary>Ends the play early when this holds on the output so far.</summary>
 		public Func<string, bool> Until = text => false;
-		public string[] Then = new string[0];
 
 		public Player(StringWriter output, int maxMoves, params string[] first)
 		{
@@ -66,7 +68,6 @@ public class MatchTests
 			if (text.Contains("[text] /result_menu/Image/winner") || moves >= maxMoves || Until(text))
 			{
 				Done = true;
-				foreach (string c in Then) queue.Enqueue(c);
 				queue.Enqueue("prefs money story progress");
 				queue.Enqueue("quit");
 				return;
@@ -117,7 +118,6 @@ public class MatchTests
 			else queue.Enqueue("click");
 		}
 
-		// Two-step moves: first a look at the candidates, then the click.
 		/// <summary>Clicks the first object found at one of the positions, then runs after.</summary>
 		void Pick(IEnumerable<string> paths, string[] positions, string after, Action done)
 		{
@@ -160,7 +160,7 @@ public class MatchTests
 		Action pending;
 	}
 
-	/// <summary>Plays from battle_select with the simple player; returns the output.</summary>
+	/// <summary>Plays from the scene with the simple player; returns the output.</summary>
 	static string PlayMatch(Play play, string scene, int seed, int maxMoves, params string[] first)
 	{
 		UnityEngine.Random.InitState(seed);
@@ -171,7 +171,7 @@ public class MatchTests
 		return play.Output;
 	}
 
-	/// <summary>A saved deck of twenty tarot cards Riz's deck lacks, one of each kind.</summary>
+	/// <summary>Prefs with a saved tarot deck of twenty cards cycling through these, money 1000, all CPUs open.</summary>
 	static string[] SavedDeck(params int[] cards)
 	{
 		return Enumerable.Range(0, 20).Select(i => "i p1tc_deck" + i + " " + cards[i % cards.Length]).Concat(new[] { "i money 1000", "i progress 6" }).ToArray();
@@ -321,9 +321,9 @@ public class MatchTests
 	{
 		using var play = new Play();
 		play.SetPrefs(SavedDeck(1));
-		string o = play.Run("battle_select", Start, "press /taiki_menu/Image/cancel cancel", Start, "click", "press /Central_menu/Help helpclick",
-			"press /Help_menu/Image/yes titleback_yes");
-		Assert.Equal(new[] { "[scene] battle_select", "[scene] game", "[scene] title", "[scene] game", "[scene] title" }, Lines(o, "[scene]"));
+		string o = play.Run("battle_select", Start, "press /taiki_menu/Image/cancel cancel", "press /Canvas/cpu click_battle", Start, "click",
+			"press /Central_menu/Help helpclick", "press /Help_menu/Image/yes titleback_yes");
+		Assert.Equal(new[] { "battle_select", "game", "title", "battle_select", "game", "title" }, Lines(o, "[scene]").Select(l => l.Substring(8).Trim()));
 		Assert.Equal(2, Lines(o, "[se] modoru").Length);
 	}
 
