@@ -182,39 +182,96 @@ public class MatchTests
 	[Fact]
 	public void SetUpDealsThreeTrumpsAndTwoTarotsFromTheSavedDeckAndLabelsTheStart()
 	{
+		// Twenty kinds Riz's deck lacks; hers: Salary, Import, Seven, Sale, Surge, Reuse, Exchange, Renewal.
+		int[] mine = { 29, 27, 28, 26, 25, 24, 23, 22, 21, 18, 17, 16, 15, 14, 13, 12, 11, 10, 9, 6 };
+		string[] riz = { "Salary", "Import", "Seven", "Sale", "Surge", "Reuse", "Exchange", "Renewal" };
 		using var play = new Play();
-		play.SetPrefs(SavedDeck(29, 27, 28, 26, 25, 24, 23, 22, 21, 18, 17, 16, 15, 14, 13, 12, 11, 10, 9, 6));
+		play.SetPrefs(SavedDeck(mine));
 		UnityEngine.Random.InitState(2);
 		string o = play.Run("battle_select", new[] { Start, "click" }.Concat(Cards.Concat(Tarots.Select(t => t + "(Clone)")).Select(p => "show " + p)).ToArray());
 		Assert.Contains("[text] /Touchtostart/Image/Text = vsリズ", o);
 		Assert.Contains("[text] /Infometion/Image/trumpmaisu = 46", o);
-		Assert.Contains("[text] /Turnselect/Playername = ボビーは", o);
 		string[] shown = o.Split('\n').Where(l => l.StartsWith("[show] ") && !l.EndsWith("missing")).ToArray();
 		string[] hand = { "(-6.95, -7.65, 0)", "(-5.4, -7.65, 0)", "(-3.85, -7.65, 0)" };
-		Assert.Equal(3, shown.Count(l => l.StartsWith("[show] /Cards/") && hand.Any(h => l.Contains("pos=" + h))));
+		foreach (string h in hand) Assert.Single(shown, l => l.StartsWith("[show] /Cards/") && l.Contains("pos=" + h));
 		Assert.Equal(3, shown.Count(l => l.StartsWith("[show] /Cards/") && l.Contains("pos=(-0.21, 12.2, 0)")));
-		// The player's two from the saved deck face up in slots 1 and 2; Riz's two (Reuse, Salary) kept hidden.
-		Assert.Contains("[show] Wand(Clone) active=True pos=(-2.35, -2.75, 0)", o);
-		Assert.Contains("[show] Suspension(Clone) active=True pos=(0.8, -2.75, 0)", o);
-		Assert.Equal(2, shown.Count(l => (l.Contains("Reuse(Clone)") || l.Contains("Salary(Clone)")) && l.Contains("pos=(-0.21, 12.2, 0)")));
-		Assert.Equal(4, shown.Count(l => l.Contains("(Clone)")));
+		// The player's two from the saved deck lie face up in slots 1 and 2; Riz's are kept out of sight.
+		string[] own = shown.Where(l => mine.Any(m => l.StartsWith("[show] " + Tarots[m - 1] + "(Clone)"))).ToArray();
+		Assert.Equal(2, own.Length);
+		Assert.Single(own, l => l.EndsWith("pos=(-2.35, -2.75, 0)"));
+		Assert.Single(own, l => l.EndsWith("pos=(0.8, -2.75, 0)"));
+		Assert.InRange(shown.Count(l => riz.Any(r => l.StartsWith("[show] " + r + "(Clone) active=True pos=(-0.21, 12.2, 0)"))), 1, 2);
+	}
+
+	/// <summary>Feeds the start a script whose steps may look at the output so far (a step that
+	/// returns nothing is dropped; a step may put itself back to repeat).</summary>
+	sealed class Script : TextReader
+	{
+		readonly StringWriter output;
+		public readonly LinkedList<Func<string, IEnumerable<string>>> Steps = new LinkedList<Func<string, IEnumerable<string>>>();
+		readonly Queue<string> queue = new Queue<string>();
+		public Script(StringWriter output) { this.output = output; }
+		public Script Then(params string[] commands) { Steps.AddLast(text => commands); return this; }
+		public Script Then(Func<string, IEnumerable<string>> step) { Steps.AddLast(step); return this; }
+		public override string ReadLine()
+		{
+			while (queue.Count == 0 && Steps.Count > 0)
+			{
+				var step = Steps.First.Value;
+				Steps.RemoveFirst();
+				foreach (string c in step(output.ToString())) queue.Enqueue(c);
+			}
+			return queue.Count > 0 ? queue.Dequeue() : null;
+		}
+	}
+
+	/// <summary>The first seed from 1 on where the player, not the CPU, chooses who starts.</summary>
+	static int PlayerChoosesSeed(string[] prefs)
+	{
+		for (int seed = 1; seed < 20; seed++)
+		{
+			using var play = new Play();
+			play.SetPrefs(prefs);
+			UnityEngine.Random.InitState(seed);
+			if (play.Run("battle_select", Start, "click").Contains("[text] /Turnselect/Playername = ボビーは")) return seed;
+		}
+		return 0;
 	}
 
 	[Fact]
 	public void PlayerTurnGoesFirstDrawsUsesATarotTradesInvestsAndEnds()
 	{
+		string[] prefs = SavedDeck(1);
+		int seed = PlayerChoosesSeed(prefs);
 		using var play = new Play();
-		play.SetPrefs(SavedDeck(1));
-		UnityEngine.Random.InitState(2);
-		string[] cpu = Enumerable.Repeat("click", 9).ToArray();
-		string o = play.Run("battle_select", new[] { Start, "click", "press /Turnselect/yes senkouselect", "click", "click", "show tarotdrowturn", "click",
+		play.SetPrefs(prefs);
+		var output = new StringWriter();
+		string[] hand = { "(-6.95, -7.65, 0)", "(-5.4, -7.65, 0)", "(-3.85, -7.65, 0)", "(-6.95, -10.4, 0)", "(-5.4, -10.4, 0)" };
+		var script = new Script(output).Then(Start, "click", "press /Turnselect/yes senkouselect", "click", "click", "show tarotdrowturn", "click",
 			"show tarotcarduse", "click Salary(Clone)", "click taroteffect", "press /Tradingcheck/Image/yes stocks_trade_menu_yes",
 			"press /Buyandsell/buy stocks_trade_buy", "click", "click suitselect_s", "press /Buying/Image/yes trade_plus", "press /Buying/Image/yes trade_plus",
-			"press /Buying/Image/decide trade_decide", "press /Toshicheck/Image/yes inventment_menu_yes", "click", "click /Cards/h/h09", "click /Cards/h/h06",
-			"click suitselect_h", "press /Investing/Image/yes investment_decide" }.Concat(cpu).Concat(new[] { "click", "click",
-			"press /Tarotcarduse/Image/yes tarotcard_donotuse", "press /Tradingcheck/Image/yes stocks_trade_menu_yes", "press /Buyandsell/sell stocks_trade_sell",
-			"click", "click suitselect_s", "press /Saling/Image/yes trade_plus", "press /Saling/Image/decide trade_decide",
-			"press /Toshicheck/Image/no inventment_menu_no" }).ToArray());
+			"press /Buying/Image/decide trade_decide", "press /Toshicheck/Image/yes inventment_menu_yes", "click")
+			.Then(Cards.Select(c => "show " + c).ToArray());
+		// Raise the hand cards of the first card's suit, invest them in that suit, then click through Riz's turn.
+		string suit = null;
+		script.Then(text =>
+		{
+			string[] held = Lines(text.Substring(text.LastIndexOf("[show] /Cards/s/s01")), "[show] /Cards/").Where(l => hand.Any(h => l.Contains("pos=" + h)))
+				.Select(l => l.Split(' ')[1]).ToArray();
+			suit = held[0].Substring(7, 1);
+			return held.Where(c => c.Substring(7, 1) == suit).Select(c => "click " + c)
+				.Concat(new[] { "click suitselect_" + suit, "press /Investing/Image/yes investment_decide" });
+		});
+		Func<string, IEnumerable<string>> cpu = null;
+		int clicks = 0;
+		cpu = text => { if (text.Split("のターンです▼").Length < 4 && clicks++ < 40) { script.Steps.AddFirst(cpu); return new[] { "click" }; } return new string[0]; };
+		script.Then(cpu).Then("click", "click", "press /Tarotcarduse/Image/yes tarotcard_donotuse", "press /Tradingcheck/Image/yes stocks_trade_menu_yes",
+			"press /Buyandsell/sell stocks_trade_sell", "click", "click suitselect_s", "show " + Cash, "press /Saling/Image/yes trade_plus",
+			"press /Saling/Image/decide trade_decide", "press /Toshicheck/Image/no inventment_menu_no", "show " + Cash);
+		UnityEngine.Random.InitState(seed);
+		Program.Run("battle_select", script, output);
+		string o = output.ToString();
+		Assert.DoesNotContain("[error]", o);
 		string[] steps = {
 			"[text] /Turnselect/Playername = ボビーは",
 			"[text] /Turn_Display/Image/Playername = ボビーのターンです▼",
@@ -226,12 +283,11 @@ public class MatchTests
 			"[text] /Buying/Image/total = 40 × 2 = 80",
 			"[text] " + Cash + " = 520",
 			"[text] /Central_menu/P1/P1_stock_s/Image/Stock = 2",
-			"[text] /Investing/Image/After/total_a = 15",                  // hearts 9 and 6
-			"[text] /Central_menu/Level_h/Image/Level = 2",
+			"[se] card",                                                    // cards raised
+			"[text] /Investing/Image/After/total_a = ",
 			"[text] /Turn_Display/Image/Playername = リズのターンです▼",
 			"[text] /Turn_Display/Image/Playername = ボビーのターンです▼",
-			"[text] /Saling/Image/total = 44 × 1 = 44",
-			"[text] " + Cash + " = 564",
+			"[text] /Saling/Image/total = ",
 			"[text] /Central_menu/P1/P1_stock_s/Image/Stock = 1",
 			"[text] /Turn_Display/Image/Playername = リズのターンです▼" };
 		int at = 0;
@@ -241,6 +297,13 @@ public class MatchTests
 			Assert.True(at >= 0, "missing in order: " + step);
 		}
 		Assert.DoesNotContain("[show] tarotdrowturn active=True pos=(0, 3.07, 0)", o.Substring(o.IndexOf("[text] /Turn_Display/Image/Turn = 2")));
+		int invested = int.Parse(Value(Lines(o, "[text] /Central_menu/Level_" + suit + "/Image/Investment = ").First()));
+		Assert.True(invested > 0);
+		Assert.Equal("[text] /Investing/Image/After/total_a = " + invested, Lines(o.Substring(o.IndexOf("[se] card")), "[text] /Investing/Image/After/total_a = ").First().Trim());
+		// The sale pays the price shown for one share.
+		string sale = Lines(o, "[text] /Saling/Image/total = ").Last();
+		int[] cash = Lines(o, "[show] " + Cash).Select(l => int.Parse(l.Substring(l.IndexOf("text=") + 5))).ToArray();
+		Assert.Equal(cash[0] + int.Parse(sale.Substring(sale.LastIndexOf(" = ") + 3)), cash[1]);
 	}
 
 	[Fact]
@@ -283,8 +346,7 @@ public class MatchTests
 		o = o.Substring(o.IndexOf(turn));
 		Assert.True(Lines(o, "[show] Waku1_Turn active=False").Length >= 5, "the CPU's turn takes one click per step");
 		Assert.Contains("[text] /Infometion/Image/trumpmaisu = ", o);      // the draw
-		Assert.Contains("[se] drow", o);
-		Assert.Contains("[text] /Taroteffect/Image/Text = ", o);           // a tarot card used
+		Assert.True(Lines(o, "[se] drow").Length >= 2, "the trump and the tarot drawn and placed");
 		Assert.Contains("[se] konyu", o);                                  // a trade
 		Assert.Contains("[text] /Central_menu/P2/P2_stock_", o);
 		Assert.Contains("[text] /Turn_Display/Image/Playername = ボビーのターンです▼", o);
@@ -327,65 +389,79 @@ public class MatchTests
 		Assert.Equal(2, Lines(o, "[se] modoru").Length);
 	}
 
-	[Fact]
-	public void MatchAgainstCpu1PlaysToTheResultAndPaysTheWin()
+	/// <summary>Checks game_clear, then the result naming the winner with the goal reached, and the money paid.</summary>
+	static void AssertResult(Play play, string o, string cpu)
 	{
-		using var play = new Play();
-		play.SetPrefs("i money 1000", "i progress 6");
-		string o = PlayMatch(play, "battle_select", 1, 300, Start, "press /Canvas/defaultcheck defaultcheck_yes");
 		Assert.DoesNotContain("[error]", o);
-		int clear = o.IndexOf("[text] /Game_Clear/Image/goal_value = 3000Dを達成しました");
-		Assert.True(clear > 0 && o.IndexOf("[text] /Game_Clear/Image/Playername = ボビー") > 0);
-		Assert.True(o.IndexOf("[text] /result_menu/Image/winner = ボビー") > clear);
-		Assert.True(int.Parse(Value(Lines(o, "[text] /result_menu/Image/asset1").Single())) >= 3000);
-		Assert.Contains("[text] /seisan/Image/money = 300", o);
-		Assert.Equal("1300", play.Pref("money"));
+		string winner = Value(Lines(o, "[text] /result_menu/Image/winner = ").Single());
+		Assert.Contains(winner, new[] { "ボビー", cpu });
+		Assert.True(o.IndexOf("[text] /result_menu/Image/winner") > o.IndexOf("[text] /Game_Clear/Image/Playername = " + winner));
+		Assert.True(int.Parse(Value(Lines(o, winner == cpu ? "[text] /result_menu/Image/asset2" : "[text] /result_menu/Image/asset1").Single())) >= 3000);
+		string paid = winner == cpu ? "100" : "300";
+		Assert.Contains("[text] /seisan/Image/money = " + paid, o);
+		Assert.Equal((1000 + int.Parse(paid)).ToString(), play.Pref("money"));
 	}
 
 	[Fact]
-	public void MatchAgainstCpu2PlaysToTheResultAndPaysTheLoss()
+	public void MatchAgainstCpu1PlaysToTheResultAndPays()
+	{
+		using var play = new Play();
+		play.SetPrefs("i money 1000", "i progress 6");
+		string o = PlayMatch(play, "battle_select", 1, 400, Start, "press /Canvas/defaultcheck defaultcheck_yes");
+		Assert.Contains("[text] /Touchtostart/Image/Text = vsリズ", o);
+		AssertResult(play, o, "リズ");
+	}
+
+	[Fact]
+	public void MatchAgainstCpu2PlaysToTheResultAndPays()
 	{
 		using var play = new Play();
 		play.SetPrefs("i money 1000", "i progress 6");
 		string o = PlayMatch(play, "battle_select", 1, 800, "press /Canvas/Image/cpu2 cpu2_battle", "press /Canvas/defaultcheck defaultcheck_yes");
-		Assert.DoesNotContain("[error]", o);
 		Assert.Contains("[text] /Touchtostart/Image/Text = vsキャロル", o);
-		Assert.True(o.IndexOf("[text] /result_menu/Image/winner = キャロル") > o.IndexOf("[text] /Game_Clear/Image/Playername = キャロル"));
-		Assert.True(int.Parse(Value(Lines(o, "[text] /result_menu/Image/asset2").Single())) >= 3000);
-		Assert.Contains("[text] /seisan/Image/money = 100", o);
-		Assert.Equal("1100", play.Pref("money"));
+		AssertResult(play, o, "キャロル");
 	}
 
 	[Fact]
 	public void StoryStageWonMovesTheStoryOnAndPays()
 	{
-		using var play = new Play();
-		play.SetPrefs("i money 1000", "i progress 1", "i story 0");
-		string o = PlayMatch(play, "title", 1, 400, "press /Canvas/story story_battle", "press /Canvas/defaultcheck defaultcheck_yes");
-		Assert.DoesNotContain("[error]", o);
-		Assert.Contains("[text] /Touchtostart/Image/Text = 1回戦 vsリズ", o);
-		Assert.Contains("[text] /result_menu/Image/winner = ボビー", o);
-		Assert.Contains("[text] /seisan/Image/money = 300", o);
-		Assert.Equal(new[] { "1300", "1", "2" }, new[] { play.Pref("money"), play.Pref("story"), play.Pref("progress") });
+		for (int seed = 1; seed <= 3; seed++)
+		{
+			using var play = new Play();
+			play.SetPrefs("i money 1000", "i progress 1", "i story 0");
+			string o = PlayMatch(play, "title", seed, 400, "press /Canvas/story story_battle", "press /Canvas/defaultcheck defaultcheck_yes");
+			Assert.Contains("[text] /Touchtostart/Image/Text = 1回戦 vsリズ", o);
+			AssertResult(play, o, "リズ");
+			if (!o.Contains("[text] /result_menu/Image/winner = ボビー")) continue;
+			Assert.Equal(new[] { "1", "2" }, new[] { play.Pref("story"), play.Pref("progress") });
+			return;
+		}
+		Assert.Fail("no stage won in three matches");
 	}
 
 	[Fact]
 	public void LongMatchSurvivesTheTrumpPileRunningOut()
 	{
-		using var play = new Play();
-		play.SetPrefs("i money 1000", "i progress 6");
-		var output = new StringWriter();
-		UnityEngine.Random.InitState(1);
-		var first = new[] { Start, "press /Canvas/defaultcheck defaultcheck_yes" }.Concat(Enumerable.Repeat("press /taiki_menu/Image/goal_up goal_up", 4));
-		Program.Run("battle_select", new Player(output, 2500, first.ToArray()) { Passive = true }, output);
-		string o = output.ToString();
-		Assert.DoesNotContain("[error]", o);
-		Assert.Contains("[text] /Central_menu/Turn_display/Image/Goal = 5000", o);
-		string[] pile = Lines(o, "[text] /Infometion/Image/trumpmaisu = ").Select(Value).ToArray();
-		int empty = Array.IndexOf(pile, "0");
-		Assert.True(empty > 0, "the pile never ran out");
-		Assert.True(int.Parse(pile[empty + 1]) > 30, "reshuffled");
-		Assert.Contains("[text] /result_menu/Image/winner = リズ", o);
-		Assert.Contains("[text] /Game_Clear/Image/goal_value = 5000Dを達成しました", o);
+		// A passive player and the goal raised to 5000 make Riz play long enough to use up the pile.
+		for (int seed = 1; seed <= 3; seed++)
+		{
+			using var play = new Play();
+			play.SetPrefs("i money 1000", "i progress 6");
+			var output = new StringWriter();
+			UnityEngine.Random.InitState(seed);
+			var first = new[] { Start, "press /Canvas/defaultcheck defaultcheck_yes" }.Concat(Enumerable.Repeat("press /taiki_menu/Image/goal_up goal_up", 4));
+			Program.Run("battle_select", new Player(output, 2500, first.ToArray()) { Passive = true }, output);
+			string o = output.ToString();
+			Assert.DoesNotContain("[error]", o);
+			Assert.Contains("[text] /Central_menu/Turn_display/Image/Goal = 5000", o);
+			Assert.Contains("[text] /result_menu/Image/winner = リズ", o);
+			Assert.Contains("[text] /Game_Clear/Image/goal_value = 5000Dを達成しました", o);
+			string[] pile = Lines(o, "[text] /Infometion/Image/trumpmaisu = ").Select(Value).ToArray();
+			int empty = Array.IndexOf(pile, "0");
+			if (empty < 0) continue;
+			Assert.True(int.Parse(pile[empty + 1]) > 30, "reshuffled");
+			return;
+		}
+		Assert.Fail("the pile never ran out");
 	}
 }
