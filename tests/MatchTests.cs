@@ -359,9 +359,10 @@ public class MatchTests
 	{
 		using var play = new Play();
 		play.SetPrefs("i money 1000", "i progress 6");
-		string o = PlayUntil(play, 1, text => text.Contains("[text] /Kessan/Image/Player2/Bonus = 300"), Start, "press /Canvas/defaultcheck defaultcheck_yes");
+		string o = PlayUntil(play, 1, text => text.Contains("[text] /Kessan/Image/Player2/Bonus = 300") && text.Contains("[text] /NP_event_S/Image/NPname"),
+			Start, "press /Canvas/defaultcheck defaultcheck_yes");
 		string[] lines = o.Split('\n');
-		Assert.Equal(new[] { "春", "夏", "秋" }, Lines(o, "[text] /Central_menu/Turn_display/Image/Season = ").Select(Value));
+		Assert.Equal(new[] { "春", "夏", "秋" }, Lines(o, "[text] /Central_menu/Turn_display/Image/Season = ").Select(Value).Take(3));
 		int summer = Array.FindIndex(lines, l => l.StartsWith("[text] /Central_menu/Turn_display/Image/Season = 夏"));
 		Assert.Contains("[text] /Central_menu/Turn_display/Image/Turn = 3", lines.Skip(summer).Take(3));
 		// Settlement: the 300 bonus and each suit's dividend, added to the cash.
