@@ -372,11 +372,12 @@ public class MatchTests
 		Assert.Equal(300 + new[] { "s_h", "h_h", "d_h", "c_h" }.Sum(x => int.Parse(Value(lines.First(l => l.StartsWith("[text] /Kessan/Image/Player1/" + x))))), total);
 		Assert.True(total > 300);
 		Assert.Equal(before + total, int.Parse(Value(lines.Skip(k).First(l => l.StartsWith("[text] " + Cash)))));
-		// The forecast names a phenomenon; the event of the same name follows and changes a suit's value.
+		// The forecast names a phenomenon; the event of the same name follows, and one on a suit's value changes it.
 		string forecast = Value(Lines(o, "[text] /NP_forecast_S/Image/NPname").First());
 		int ev = Array.FindIndex(lines, l => l == "[text] /NP_event_S/Image/NPname = " + forecast);
 		Assert.True(ev > 0, "no event for " + forecast);
-		Assert.Contains(lines.Skip(ev).Take(6), l => l.Contains("/Image/Stock_Value = "));
+		Assert.StartsWith("[text] /NP_event_S/Image/explain = ", lines[ev + 1]);
+		if (lines[ev + 1].Contains("符価")) Assert.Contains(lines.Skip(ev).Take(6), l => l.Contains("/Image/Stock_Value = "));
 	}
 
 	[Fact]
