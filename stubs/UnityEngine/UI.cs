@@ -1,5 +1,6 @@
-// Stand-in for Unity's UI components (UnityEngine.UI). Not Unity: a Text prints each change of
-// its text as "[text] PATH = VALUE", the rest keep what the scripts set.
+// Stand-in for Unity's UI components (UnityEngine.UI) and SceneManager (UnityEngine.SceneManagement).
+// Not Unity: a Text prints each change of its text as "[text] PATH = VALUE", the rest keep what
+// the scripts set, and LoadScene loads a scene of the start's scene map at the frame's end.
 namespace UnityEngine.UI
 {
 	public class Text : Behaviour
