@@ -52,6 +52,7 @@ public static class Program
 		Engine.Reset();
 		Photon.Pun.Reset();
 		iTween.Reset();
+		Sound.Reset();
 		Engine.BuildScene = Build;
 		Engine.Prefabs = Prefabs;
 		PlayerPrefs.Load();

@@ -9,6 +9,9 @@ public static class Sound
 
 	public static void LoadSe(string key, string resName) { clips[key] = Resources.Load<AudioClip>(resName); }
 
+	/// <summary>A new run of the start has no clips loaded.</summary>
+	public static void Reset() { clips.Clear(); }
+
 	public static bool PlaySe(string key, int channel = -1)
 	{
 		if (!clips.ContainsKey(key)) return false;
