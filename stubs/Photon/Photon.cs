@@ -19,12 +19,12 @@ namespace Photon
 	public static class Pun
 	{
 		static readonly List<Action> pending = new List<Action>();
-		internal static void Send(string callback) { pending.Add(() => Engine.Broadcast(callback)); }
+		internal static void Send(string callback) { pending.Add(() => Engine.CallOnScene(callback)); }
 		/// <summary>Online: the request reaches the in-process server in the next frame (server), and
 		/// its answer reaches this client in the frame after (client: sets the state, names the callback).</summary>
 		internal static void Answer(Action server, Func<string> client)
 		{
-			pending.Add(() => { server?.Invoke(); pending.Add(() => { string callback = client(); if (callback != null) Engine.Broadcast(callback); }); });
+			pending.Add(() => { server?.Invoke(); pending.Add(() => { string callback = client(); if (callback != null) Engine.CallOnScene(callback); }); });
 		}
 		public static void DeliverCallbacks()
 		{

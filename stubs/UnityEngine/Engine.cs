@@ -70,13 +70,12 @@ namespace UnityEngine
 		}
 
 		/// <summary>Attaches a script as the scene holds it: Inspector wiring, then Awake.</summary>
-		public static MonoBehaviour AttachScript(GameObject go, Type type)
+		public static void AttachScript(GameObject go, Type type)
 		{
 			var script = (MonoBehaviour)Activator.CreateInstance(type, true);
 			go.Attach(script);
 			Wire(script);
 			AddScript(script);
-			return script;
 		}
 
 		/// <summary>Fills each null public field of type GameObject or engine component with the
@@ -142,19 +141,19 @@ namespace UnityEngine
 
 		static void Call(MonoBehaviour script, string name) { CallByName(script, name, new object[0], true); }
 
-		/// <summary>Sends a message by name to every live script of the scene.</summary>
-		public static void Broadcast(string name, params object[] args)
-		{
-			foreach (MonoBehaviour s in scripts.ToArray())
-				if (!s.destroyed) CallByName(s, name, args, true);
-		}
-
-		/// <summary>Calls a method by name on each script of the scene that has it; false when none has.</summary>
+		/// <summary>Calls a method by name on each script of the scene that has it (a PUN callback,
+		/// a button); false when none has.</summary>
 		public static bool CallOnScene(string name, params object[] args)
 		{
 			bool any = false;
 			foreach (MonoBehaviour s in scripts.ToArray())
-				if (!s.destroyed && Match(Methods(s.GetType(), name), args) != null) { any = true; CallByName(s, name, args, true); }
+			{
+				MethodInfo m = s.destroyed ? null : Match(Methods(s.GetType(), name), args);
+				if (m == null) continue;
+				any = true;
+				try { Invoke(m, s, args); }
+				catch (Exception e) { Error(e); }
+			}
 			return any;
 		}
 
@@ -268,7 +267,7 @@ namespace UnityEngine
 			string key = type.Name + ":" + path;
 			if (assets.TryGetValue(key, out Object found)) return found;
 			Object made;
-			if (type == typeof(GameObject) || type == typeof(Object))
+			if (type == typeof(GameObject))
 			{
 				var go = new GameObject(path.Split('/').Last(), true);
 				if (Prefabs.TryGetValue(path, out Type[] parts))
