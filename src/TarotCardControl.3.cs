@@ -261,10 +261,10 @@ public partial class TarotCardControl : Photon.MonoBehaviour
 				cardcontrol.P2_cash+=30*cardcontrol.investmaisu_P2;
 			}
 		}
-		// Both RPCs go to all clients, so every client reopens the trade menu and moves the effect
-		// panel away, whoever paid.
-		cardcontrol.photonView.RPC("stocks_trade_menu",PhotonTargets.All);
+		// Both RPCs go to all clients, so every client moves the effect panel away and then reopens
+		// the trade menu, whoever paid.
 		photonView.RPC("teposi",PhotonTargets.All);
+		cardcontrol.photonView.RPC("stocks_trade_menu",PhotonTargets.All);
 	}
 	
 	//取引

@@ -162,8 +162,8 @@ public partial class TarotCardControl : Photon.MonoBehaviour
         // card was, so the 200D goes to that card's owner. Any other swapmode pays nothing.
         if (swapmode == 4) { cardcontrol.P1_cash += 200; }
         else if(swapmode == 5) { cardcontrol.P2_cash += 200; }
-        cardcontrol.photonView.RPC ("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC ("stocks_trade_menu", PhotonTargets.All);
         REACHECK = false;
     }
 

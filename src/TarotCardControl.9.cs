@@ -135,67 +135,67 @@ public partial class TarotCardControl : Photon.MonoBehaviour {
           photonView.RPC("destroytc", PhotonTargets.All, i);
         }
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == RENEWAL) {
-        // The menu cards from here on share one pattern. stocks_trade_menu is sent through
-        // cardcontrol's own photonView, so the RPC runs on that component on every client, not on
-        // this one. teposi and the card's host-side ee* call follow, and destroytc comes last.
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
+        // The menu cards from here on share one pattern. teposi puts the effect panel away first,
+        // so a suspension notice that stocks_trade_menu puts on it stays up. stocks_trade_menu is
+        // sent through cardcontrol's own photonView, so the RPC runs on that component on every
+        // client, not on this one. The card's host-side ee* call follows, and destroytc comes last.
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeRen", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == REUSE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeReu", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == OVERSUPPLY) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeOv", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == SELECTION) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeSel", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == DEDICATION) {
         // Dedication sends eeDe_2 to the host before the shared steps and eeDe after them, so the
         // host sees eeDe_2 first.
         photonView.RPC("eeDe_2", PhotonTargets.MasterClient);
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeDe", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == RETURN1) {
         // Return sends eeRetu_2 and eeRetu in the same order as Dedication: the _2 call goes
         // first, before the menu steps.
         photonView.RPC("eeRetu_2", PhotonTargets.MasterClient);
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeRetu", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == RETENTION) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeRete", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == ADVANCE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeAd", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == SALE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeSale", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == SURGE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeSu", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == SUSPENSION) {
-        // Suspension sends teposi before stocks_trade_menu, the reverse of most cards. It also
-        // sends eeSus_2 to All, after eeSus, which goes to the host.
+        // Suspension also sends eeSus_2 to All, after eeSus, which goes to the host.
         photonView.RPC("teposi", PhotonTargets.All);
         cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeSus", PhotonTargets.MasterClient);
@@ -206,42 +206,42 @@ public partial class TarotCardControl : Photon.MonoBehaviour {
         // All, while eeBan goes only to the host.
         photonView.RPC("eeBan", PhotonTargets.MasterClient);
         photonView.RPC("eeBan_2", PhotonTargets.All);
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == BALANCE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeBal", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == MERCY) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeMe", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == CALM) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeCa", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == PLUNDER) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eePl", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == DOUBLE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeDo", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == SEIZURE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeSei", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p1tc[i] == HARVEST) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeHa", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }
@@ -359,62 +359,61 @@ public partial class TarotCardControl : Photon.MonoBehaviour {
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == RENEWAL) {
         // This uses the same menu-card pattern as player 1's side, with stocks_trade_menu going
         // through cardcontrol's photonView.
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeRen", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == REUSE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeReu", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == OVERSUPPLY) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeOv", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == SELECTION) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeSel", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == DEDICATION) {
         // eeDe_2 is sent to the host ahead of the shared menu steps.
         photonView.RPC("eeDe_2", PhotonTargets.MasterClient);
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeDe", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == RETURN1) {
         // eeRetu_2 goes ahead of the shared steps, the same as for Dedication.
         photonView.RPC("eeRetu_2", PhotonTargets.MasterClient);
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeRetu", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == RETENTION) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeRete", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == ADVANCE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeAd", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == SALE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeSale", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == SURGE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeSu", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == SUSPENSION) {
-        // teposi is sent before stocks_trade_menu here too, and eeSus_2 goes to All after eeSus
-        // goes to the host.
+        // eeSus_2 goes to All after eeSus goes to the host, as on player 1's side.
         photonView.RPC("teposi", PhotonTargets.All);
         cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeSus", PhotonTargets.MasterClient);
@@ -423,44 +422,44 @@ public partial class TarotCardControl : Photon.MonoBehaviour {
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == BAN) {
         // On player 2's turn Ban sends the menu steps first and its two effect RPCs after them.
         // destroytc is still last.
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeBan", PhotonTargets.MasterClient);
         photonView.RPC("eeBan_2", PhotonTargets.All);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == BALANCE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeBal", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == MERCY) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeMe", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == CALM) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeCa", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == PLUNDER) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eePl", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == DOUBLE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeDo", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == SEIZURE) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeSei", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }else if(taroteffect.transform.localPosition == menuposi && p2tc[i] == HARVEST) {
-        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("teposi", PhotonTargets.All);
+        cardcontrol.photonView.RPC("stocks_trade_menu", PhotonTargets.All);
         photonView.RPC("eeHa", PhotonTargets.MasterClient);
         photonView.RPC("destroytc", PhotonTargets.All, i);
       }

@@ -87,7 +87,7 @@ public class MatchRuleTests
 
 	static readonly Vector3 menuposi = new Vector3(2.33f, 0.17f, 0);
 
-	// ---- the four slips of the issue ----
+	// ---- the slips of the issues ----
 
 	[Fact]
 	public void PickingASuitToInvestInReachesInvestmentDisplayAsAnRpc()
@@ -191,6 +191,31 @@ public class MatchRuleTests
 				wrong.Add(name + ": " + string.Join(",", drawn()) + " / " + string.Join(",", cc.p1c) + " / " + string.Join(",", cc.p2c));
 		}
 		Assert.Empty(wrong);
+	}
+
+	[Fact]
+	public void UnderSuspensionATarotCardOfThePlayerLeavesTheNoticeUpUntilItsClick()
+	{
+		using var play = new Play();
+		play.SetPrefs(Enumerable.Range(0, 20).Select(i => "i p1tc_deck" + i + " 8").Concat(new[] { "i progress 6", "i money 300" }).ToArray());
+		UnityEngine.Random.InitState(1);
+		bool suspended = false, notice = false, toshicheck = false;
+		var m = new Driver("cpu1") { Card = "Reuse" };
+		m.Watch = x =>
+		{
+			CardControl cc = x.CC; TarotCardControl tc = x.TC;
+			// As Suspension played on the player does, before the player uses a card.
+			if (!suspended && cc.TURN == cc.PLAYER1 && Driver.At(tc.tarotcarduse, menuposi) && tc.drowtcard == -1) { cc.suspensionmode1 = 1; suspended = true; }
+			notice |= suspended && cc.suspensionmode1 == 2 && Driver.At(tc.taroteffect, menuposi);
+			toshicheck |= notice && cc.suspensionmode1 == 0 && Driver.At(cc.toshicheck, menuposi);
+		};
+		m.Stop = x => toshicheck && x.CC.TURN == x.CC.PLAYER2 || x.Steps > 40;
+		string output = m.Run(play);
+		Assert.Contains("click Reuse(Clone)", m.Moves);
+		Assert.Contains("[text] /Taroteffect/Image/Text = このターンサスペンションの効果で印符の売買はできません", output);
+		Assert.True(notice, "the notice stays up");
+		Assert.True(toshicheck, "its click brings up toshicheck");
+		Assert.Equal(m.CC.PLAYER2, m.CC.TURN);
 	}
 
 	// ---- the rules the match rests on ----
