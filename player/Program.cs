@@ -98,11 +98,11 @@ public static class Program
 				}
 				break;
 			case "click":
-				Input.Point(word.Length > 1 ? Engine.Find(word[1]) : null);
+				Input.Point(word.Length > 2 ? CopyAt(word[1], word[2]) : word.Length > 1 ? Engine.Find(word[1]) : null);
 				Input.Press();
 				break;
 			case "hover":
-				Input.Point(Engine.Find(word[1]));
+				Input.Point(word.Length > 1 ? Engine.Find(word[1]) : null);
 				break;
 			case "type":
 				Engine.Find(word[1]).GetComponent<InputField>().text = word.Length > 2 ? word[2] : "";
@@ -128,14 +128,32 @@ public static class Program
 		return true;
 	}
 
+	/// <summary>What PATH names: the object at a path with a slash, or every object of a bare name.</summary>
+	static GameObject[] Named(string path)
+	{
+		GameObject first = Engine.Search(path, false);
+		if (first == null || path.Contains('/')) return first == null ? new GameObject[0] : new[] { first };
+		return Engine.All().Where(go => go.name == path).ToArray();
+	}
+
+	/// <summary>The copy of that name whose position is at "X Y", or null.</summary>
+	static GameObject CopyAt(string name, string at)
+	{
+		float[] xy = at.Split(' ').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray();
+		return Named(name).FirstOrDefault(go => (Vector2)go.transform.localPosition == new Vector2(xy[0], xy[1]));
+	}
+
 	static void Show(string path)
 	{
-		GameObject go = Engine.Search(path, false);
-		if (go == null) { Engine.Print("[show] " + path + " missing"); return; }
-		string line = "[show] " + path + " active=" + go.activeInHierarchy + " pos=" + go.transform.localPosition;
-		if (Engine.Peek<Text>(go) is Text text) line += " text=" + text.text;
-		if (Engine.Peek<InputField>(go) is InputField field) line += " input=" + field.text;
-		if (Engine.Peek<Toggle>(go) is Toggle toggle) line += " toggle=" + (toggle.isOn ? "on" : "off");
-		Engine.Print(line);
+		GameObject[] found = Named(path);
+		if (found.Length == 0) Engine.Print("[show] " + path + " missing");
+		foreach (GameObject go in found)
+		{
+			string line = "[show] " + path + " active=" + go.activeInHierarchy + " pos=" + go.transform.localPosition;
+			if (Engine.Peek<Text>(go) is Text text) line += " text=" + text.text;
+			if (Engine.Peek<InputField>(go) is InputField field) line += " input=" + field.text;
+			if (Engine.Peek<Toggle>(go) is Toggle toggle) line += " toggle=" + (toggle.isOn ? "on" : "off");
+			Engine.Print(line);
+		}
 	}
 }

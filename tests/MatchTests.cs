@@ -118,13 +118,14 @@ public class MatchTests
 			else queue.Enqueue("click");
 		}
 
-		/// <summary>Clicks the first object found at one of the positions, then runs after.</summary>
+		/// <summary>Clicks the first object found at one of the positions, by its name and position, then runs after.</summary>
 		void Pick(IEnumerable<string> paths, string[] positions, string after, Action done)
 		{
 			Look(paths, seen =>
 			{
 				done();
-				string hit = positions.SelectMany(pos => seen.Where(kv => kv.Value.Contains("pos=" + pos))).Select(kv => kv.Key).FirstOrDefault();
+				string hit = positions.SelectMany(pos => seen.Where(kv => kv.Value.Contains("pos=" + pos))
+					.Select(kv => kv.Key + " " + string.Join(" ", pos.Trim('(', ')').Split(", ").Take(2)))).FirstOrDefault();
 				queue.Enqueue(hit == null ? "click" : "click " + hit);
 				queue.Enqueue(after);
 			});
@@ -142,17 +143,17 @@ public class MatchTests
 			});
 		}
 
-		void Look(IEnumerable<string> paths, Action<Dictionary<string, string>> act)
+		void Look(IEnumerable<string> paths, Action<List<KeyValuePair<string, string>>> act)
 		{
 			int from = output.ToString().Length;
 			foreach (string p in paths) queue.Enqueue("show " + p);
 			pending = () =>
 			{
-				var seen = new Dictionary<string, string>();
+				var seen = new List<KeyValuePair<string, string>>();
 				foreach (string l in output.ToString().Substring(from).Split('\n').Where(l => l.StartsWith("[show] ")))
 				{
 					string[] p = l.Substring(7).Split(' ', 2);
-					if (!seen.ContainsKey(p[0])) seen[p[0]] = p[1];
+					seen.Add(new KeyValuePair<string, string>(p[0], p[1]));
 				}
 				act(seen);
 			};
@@ -320,6 +321,28 @@ public class MatchTests
 		Assert.DoesNotContain("[error]", o);
 		int[] cash = Lines(o, "[show] " + Cash).Select(l => int.Parse(l.Substring(l.IndexOf("text=") + 5))).ToArray();
 		Assert.Equal(cash[0] - 50, cash[1]);
+		Assert.Equal("[show] tarotcarduse active=True pos=(2.33, 0.17, 0)", Lines(o, "[show] tarotcarduse").Last());
+	}
+
+	[Fact]
+	public void OnAFullTarotHandTheDrawnCardIsDiscardedByItsPositionThoughAHeldCardHasItsName()
+	{
+		using var play = new Play();
+		play.SetPrefs(SavedDeck(1));
+		var output = new StringWriter();
+		UnityEngine.Random.InitState(1);
+		var player = new Player(output, 400, Start) { Passive = true };
+		player.Until = text => player.FullTarot > 0;
+		Program.Run("battle_select", player, output);
+		string o = output.ToString();
+		Assert.DoesNotContain("[error]", o);
+		// Every copy is shown, the four held and the drawn one; the click at the drawn one's place discards it.
+		Assert.Equal(5, Lines(o, "[show] Salary(Clone) ").Length);
+		Assert.Contains("[show] Salary(Clone) active=True pos=(2.64, 3.05, 0)", o);
+		TarotCardControl tc = GameObject.Find("NP").GetComponent<TarotCardControl>();
+		Assert.Equal(new[] { 1, 1, 1, 1 }, tc.p1tc);
+		Assert.Equal(-1, tc.drowtcard);
+		Assert.Equal(4, Engine.All().Count(g => g.name == "Salary(Clone)" && g.transform.localPosition.y < 0));
 		Assert.Equal("[show] tarotcarduse active=True pos=(2.33, 0.17, 0)", Lines(o, "[show] tarotcarduse").Last());
 	}
 

@@ -129,7 +129,7 @@ public class TitleTests
 	{
 		using var play = new Play();
 		play.Save("Alice");
-		string output = play.Run("title", "hover story", "hover free", "hover net", "hover manual", "hover deck", "hover option", "click",
+		string output = play.Run("title", "hover story", "hover free", "hover net", "hover manual", "hover deck", "hover option", "hover",
 			"show display_menu");
 		string[] texts = output.Split('\n').Where(l => l.StartsWith("[text] ")).ToArray();
 		Assert.Equal(new[] { "トーナメントに出場し優勝を目指します", "今まで戦った相手と対戦します", "オンラインで対戦相手を探し対戦します",
