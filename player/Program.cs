@@ -131,9 +131,9 @@ public static class Program
 	/// <summary>What PATH names: the object at a path with a slash, or every object of a bare name.</summary>
 	static GameObject[] Named(string path)
 	{
-		GameObject first = Engine.Search(path, false);
-		if (first == null || path.Contains('/')) return first == null ? new GameObject[0] : new[] { first };
-		return Engine.All().Where(go => go.name == path).ToArray();
+		if (!path.Contains('/')) return Engine.All().Where(go => go.name == path).ToArray();
+		GameObject found = Engine.Search(path, false);
+		return found == null ? new GameObject[0] : new[] { found };
 	}
 
 	/// <summary>The copy of that name whose position is at "X Y", or null.</summary>
