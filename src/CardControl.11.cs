@@ -50,10 +50,10 @@ public void trade_update(){
     // price. For example, 100 becomes 50 under debt and 37 after the sale (50 * 0.75 = 37.5,
     // truncated).
     if(salemode == 1 && STOCK_MODE != INVESTING){
-        // The kioku fields are saved only when cash is not negative. In debt they already hold the
-        // unhalved prices, and overwriting them would make the restore after the trade return the
-        // halved prices.
-        if(TURN == PLAYER1 && P1_cash >= 0 || TURN == PLAYER2 && P2_cash >= 0){
+        // The kioku fields are saved only when the debt halving has not run for this trade. After
+        // halving they already hold the unhalved prices, and overwriting them would make the
+        // restore after the trade return the halved prices.
+        if(!(TURN == PLAYER1 && minus_check1 == 2 || TURN == PLAYER2 && minus_check2 == 2)){
             kioku_s_value = s_stock_value;
             // A 25% discount, truncated toward zero. For example, 75 * 0.75 = 56.25 becomes 56.
             s_stock_value = (int)(s_stock_value * 0.75);
@@ -63,7 +63,7 @@ public void trade_update(){
             d_stock_value = (int)(d_stock_value * 0.75);
             kioku_c_value = c_stock_value;
             c_stock_value = (int)(c_stock_value * 0.75);
-        }else if(TURN == PLAYER1 && P1_cash < 0 || TURN == PLAYER2 && P2_cash < 0){
+        }else{
             s_stock_value = (int)(s_stock_value * 0.75);
             h_stock_value = (int)(h_stock_value * 0.75);
             d_stock_value = (int)(d_stock_value * 0.75);
@@ -76,9 +76,10 @@ public void trade_update(){
     // Runs after the sale block. When both effects are armed, the surge multiplies the already
     // discounted price. For example, 100 becomes 75, then 75 * 1.3 = 97.5, truncated to 97.
     if(surgemode == 1 && STOCK_MODE != INVESTING){
-        // The same kioku rule as the sale block. Values are saved only when the player is not in
-        // debt. When a sale also applied, this overwrites kioku with the discounted prices.
-        if(TURN == PLAYER1 && P1_cash >= 0 || TURN == PLAYER2 && P2_cash >= 0){
+        // The same kioku rule as the sale block. Values are saved only when the debt halving has
+        // not run for this trade. When a sale also applied, this overwrites kioku with the
+        // discounted prices.
+        if(!(TURN == PLAYER1 && minus_check1 == 2 || TURN == PLAYER2 && minus_check2 == 2)){
             kioku_s_value = s_stock_value;
             // The int cast truncates the 30% rise. For example, 77 * 1.3 = 100.1 becomes 100.
             s_stock_value = (int)(s_stock_value * 1.3);
@@ -88,7 +89,7 @@ public void trade_update(){
             d_stock_value = (int)(d_stock_value * 1.3);
             kioku_c_value = c_stock_value;
             c_stock_value = (int)(c_stock_value * 1.3);
-        }else if(TURN == PLAYER1 && P1_cash < 0 || TURN == PLAYER2 && P2_cash < 0){
+        }else{
             s_stock_value = (int)(s_stock_value * 1.3);
             h_stock_value = (int)(h_stock_value * 1.3);
             d_stock_value = (int)(d_stock_value * 1.3);

@@ -277,6 +277,30 @@ public class MatchRuleTests
 	}
 
 	[Fact]
+	public void ASaleInForceWhileInDebtGivesThePricesBackAfterTheTrade()
+	{
+		using var play = new Play();
+		UnityEngine.Random.InitState(1);
+		var noted = new List<(int price, int count, int cash, int held)>();
+		int[] before = null;
+		var m = new Driver("cpu1") { Move = Trades(noted, ("buy", "s", 0)) };
+		m.Watch = x =>
+		{
+			CardControl cc = x.CC;
+			// As a Sale card in force (it puts Surge and Advance out) and a debt leave them, before the trade is opened.
+			if (before == null && cc.TURN == cc.PLAYER1 && Driver.At(cc.tradingcheck, menuposi))
+			{
+				cc.salemode = 1; cc.surgemode = 0; cc.advancemode = 0; cc.P1_cash = -100;
+				before = new[] { cc.s_stock_value, cc.h_stock_value, cc.d_stock_value, cc.c_stock_value };
+			}
+		};
+		m.Stop = x => noted.Count == 1 && x.CC.STOCK_MODE == 0;
+		m.Run(play);
+		Assert.Equal(before[0] * 3 / 4, noted[0].price);
+		Assert.Equal(before, new[] { m.CC.s_stock_value, m.CC.h_stock_value, m.CC.d_stock_value, m.CC.c_stock_value });
+	}
+
+	[Fact]
 	public void TheLowerHandTotalChoosesFirstAndWhoeverStartsPaysTheOther50()
 	{
 		using var play = new Play();
