@@ -246,12 +246,18 @@ public partial class CardControl : Photon.MonoBehaviour
         // event steps below from running as well.
         if(P1_assets>=goal&&TURN==PLAYER1)
         {
-            photonView.RPC("tc1_1",PhotonTargets.All);
+            if(PhotonNetwork.isMasterClient)
+            {
+                photonView.RPC("tc1_1",PhotonTargets.All);
+            }
             return;
         }
         else if(P2_assets>=goal&&TURN==PLAYER2)
         {
-            photonView.RPC("tc1_2",PhotonTargets.All);
+            if(PhotonNetwork.isMasterClient)
+            {
+                photonView.RPC("tc1_2",PhotonTargets.All);
+            }
             return;
         }
         else if(kessan_S.transform.localPosition==menuposi||kessan_display.transform.localPosition==menuposi3)
@@ -260,11 +266,17 @@ public partial class CardControl : Photon.MonoBehaviour
         }
         else if(naturalphenomenon.npcheck==0)
         {
-            naturalphenomenon.photonView.RPC("NP_forecast",PhotonTargets.MasterClient,SEASON);
+            if(PhotonNetwork.isMasterClient)
+            {
+                naturalphenomenon.photonView.RPC("NP_forecast",PhotonTargets.MasterClient,SEASON);
+            }
         }
         else if(naturalphenomenon.npcheck>0&&naturalphenomenon.npturncount==4)
         {
-            naturalphenomenon.photonView.RPC("NP_event",PhotonTargets.All);
+            if(PhotonNetwork.isMasterClient)
+            {
+                naturalphenomenon.photonView.RPC("NP_event",PhotonTargets.All);
+            }
         }
         else
         {
