@@ -23,21 +23,20 @@ public partial class CardControl : Photon.MonoBehaviour {
                 p1c3.GetComponent<Renderer>().material.color = trump_select;
                 p1c4.GetComponent<Renderer>().material.color = trump_select;
                 p1c5.GetComponent<Renderer>().material.color = trump_select;
-            }else if(p1c[4] == -1)
+            }else if(p1c[3] != -1)
             {
-                // Reached when slot 4 is -1, so only the first four cards are tinted. Since this
-                // branch and the one above together cover every value of p1c[4], the chain never
-                // goes past here.
+                // Reached when slot 4 is -1 and slot 3 holds a card, so only the first four cards
+                // are tinted. Smaller hands fall through to the branches below.
                 p1c1.GetComponent<Renderer>().material.color = trump_select;
                 p1c2.GetComponent<Renderer>().material.color = trump_select;
                 p1c3.GetComponent<Renderer>().material.color = trump_select;
                 p1c4.GetComponent<Renderer>().material.color = trump_select;
-            }else if(p1c[3] == -1)
+            }else if(p1c[2] != -1)
             {
                 p1c1.GetComponent<Renderer>().material.color = trump_select;
                 p1c2.GetComponent<Renderer>().material.color = trump_select;
                 p1c3.GetComponent<Renderer>().material.color = trump_select;
-            }else if(p1c[2] == -1)
+            }else if(p1c[1] != -1)
             {
                 p1c1.GetComponent<Renderer>().material.color = trump_select;
                 p1c2.GetComponent<Renderer>().material.color = trump_select;
@@ -48,7 +47,7 @@ public partial class CardControl : Photon.MonoBehaviour {
         }
         else if(TURN == PLAYER2)
         {
-            // Same rule for player 2: five cards when p2c[4] holds a card, otherwise four.
+            // Same rule for player 2: five cards when p2c[4] holds a card, fewer as the hand shrinks.
             if(p2c[4] != -1)
             {
                 p2c1.GetComponent<Renderer>().material.color = trump_select;
@@ -57,20 +56,20 @@ public partial class CardControl : Photon.MonoBehaviour {
                 p2c4.GetComponent<Renderer>().material.color = trump_select;
                 p2c5.GetComponent<Renderer>().material.color = trump_select;
             }
-            else if(p2c[4] == -1)
+            else if(p2c[3] != -1)
             {
                 p2c1.GetComponent<Renderer>().material.color = trump_select;
                 p2c2.GetComponent<Renderer>().material.color = trump_select;
                 p2c3.GetComponent<Renderer>().material.color = trump_select;
                 p2c4.GetComponent<Renderer>().material.color = trump_select;
             }
-            else if(p2c[3] == -1)
+            else if(p2c[2] != -1)
             {
                 p2c1.GetComponent<Renderer>().material.color = trump_select;
                 p2c2.GetComponent<Renderer>().material.color = trump_select;
                 p2c3.GetComponent<Renderer>().material.color = trump_select;
             }
-            else if(p2c[2] == -1)
+            else if(p2c[1] != -1)
             {
                 p2c1.GetComponent<Renderer>().material.color = trump_select;
                 p2c2.GetComponent<Renderer>().material.color = trump_select;
