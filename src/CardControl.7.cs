@@ -235,10 +235,12 @@ public partial class CardControl : Photon.MonoBehaviour {
 					nowIcard++;//山札からめくった枚数を＋１
 					// The flip count is compared with the deck length before indexing carduse. The
 					// reuse request goes to the MasterClient only, so that one client does the
-					// work.
+					// work. On a guest the reshuffle comes later, so the index wraps into the
+					// deck instead of reading past its end.
 					if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 						photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
 						nowIcard++;
+						nowIcard %= carduse.Length;
 					}
 					p1c [0] = carduse [nowIcard]; //山札からめくる
 					// Rank is 1 to 13 and suit is Icard / 13. For example, an Icard value of 27
@@ -253,6 +255,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 					if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 						photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
 						nowIcard++;
+						nowIcard %= carduse.Length;
 					}
 					p1c [1] = carduse [nowIcard];//山札からめくる
 					p1cn [1] = 1 + Icard [p1c [1]] % 13;
@@ -264,6 +267,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 					if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 						photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
 						nowIcard++;
+						nowIcard %= carduse.Length;
 					}
 					p1c [2] = carduse [nowIcard];//山札からめくる
 					p1cn [2] = 1 + Icard [p1c [2]] % 13;
@@ -275,6 +279,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 					if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 						photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
 						nowIcard++;
+						nowIcard %= carduse.Length;
 					}
 					p1c [3] = carduse [nowIcard];//山札からめくる
 					p1cn [3] = 1 + Icard [p1c [3]] % 13;
@@ -286,6 +291,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 					if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 						photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
 						nowIcard++;
+						nowIcard %= carduse.Length;
 					}
 					p1c [4] = carduse [nowIcard];//山札からめくる
 					p1cn [4] = 1 + Icard [p1c [4]] % 13;
@@ -301,6 +307,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 						if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 							photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
 							nowIcard++;
+							nowIcard %= carduse.Length;
 						}
 						p2c [0] = carduse [nowIcard];//山札からめくる
 						p2cn [0] = 1 + Icard [p2c [0]] % 13;
@@ -312,6 +319,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 						if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 							photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
 							nowIcard++;
+							nowIcard %= carduse.Length;
 						}
 						p2c [1] = carduse [nowIcard];//山札からめくる
 						p2cn [1] = 1 + Icard [p2c [1]] % 13;
@@ -323,6 +331,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 						if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 							photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
 							nowIcard++;
+							nowIcard %= carduse.Length;
 						}
 						p2c [2] = carduse [nowIcard];//山札からめくる
 						p2cn [2] = 1 + Icard [p2c [2]] % 13;
@@ -334,6 +343,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 						if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 							photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
 							nowIcard++;
+							nowIcard %= carduse.Length;
 						}
 						p2c [3] = carduse [nowIcard];//山札からめくる
 						p2cn [3] = 1 + Icard [p2c [3]] % 13;
@@ -345,6 +355,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 						if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる
 							photonView.RPC ("reuse_do", PhotonTargets.MasterClient);//MasterClient上で実行することによりrandomを挟まずスムーズに実行できる
 							nowIcard++;
+							nowIcard %= carduse.Length;
 						}
 						p2c [4] = carduse [nowIcard];//山札からめくる
 						p2cn [4] = 1 + Icard [p2c [4]] % 13;
