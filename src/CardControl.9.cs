@@ -1251,10 +1251,13 @@ public partial class CardControl : Photon.MonoBehaviour
             }
             p2c5.transform.localPosition = p2c5posi;
         }
-        // This RPC goes to every client, including this one, so the turn change only happens after
-        // all five cards have been placed here. Moving it earlier would let the next turn begin
-        // before this client has laid out the second player's hand.
-        tarotcardcontrol.photonView.RPC("turn_change_with_trumpcard", PhotonTargets.All);
+        // This RPC goes to every client, including this one, and only the master client sends it,
+        // so the turn changes once and only after all five cards have been placed here. Moving it
+        // earlier would let the next turn begin before this client has laid out the second player's hand.
+        if (PhotonNetwork.isMasterClient)
+        {
+            tarotcardcontrol.photonView.RPC("turn_change_with_trumpcard", PhotonTargets.All);
+        }
     }
 
    
