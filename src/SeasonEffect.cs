@@ -29,8 +29,8 @@ public class SeasonEffect : Photon.MonoBehaviour
 			GetComponent<ParticleEmitter> ().emit = true;
 		}
 		if (GetComponent<ParticleSystem> () != null) {
-			// ParticleSystem gets a single particle per call, and effectoff leaves it untouched.
-			GetComponent<ParticleSystem> ().Emit (1);
+			// ParticleSystem emission is switched on here and off again in effectoff.
+			GetComponent<ParticleSystem> ().enableEmission = true;
 		}
 	}
 	
@@ -39,6 +39,9 @@ public class SeasonEffect : Photon.MonoBehaviour
 	{
 		if (GetComponent<ParticleEmitter> () != null) {
 			GetComponent<ParticleEmitter> ().emit = false;
+		}
+		if (GetComponent<ParticleSystem> () != null) {
+			GetComponent<ParticleSystem> ().enableEmission = false;
 		}
 
 	}

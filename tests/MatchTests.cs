@@ -412,16 +412,21 @@ public class MatchTests
 		play.SetPrefs(prefs);
 		var output = new StringWriter();
 		string[] effects = { "sakura1", "sakura2", "hanabi1", "hanabi2", "momizi1", "momizi2", "snow1", "snow2", "result_snow" };
-		Func<string, bool> emitting = name => GameObject.Find(name).GetComponent<ParticleEmitter>().emit;
-		var seen = new List<bool[]>();
+		// The emitter and the particle system of each effect, both on or both off.
+		Func<string, bool?> emitting = name =>
+		{
+			bool emit = GameObject.Find(name).GetComponent<ParticleEmitter>().emit;
+			return emit == GameObject.Find(name).GetComponent<ParticleSystem>().enableEmission ? emit : null;
+		};
+		var seen = new List<bool?[]>();
 		var script = new Script(output).Then(Start, "click", "press /Turnselect/yes senkouselect")
 			.Then(text => { seen.Add(effects.Select(emitting).ToArray()); return new[] { "wait 2.5" }; })
 			.Then(text => { seen.Add(effects.Select(emitting).ToArray()); return new string[0]; });
 		UnityEngine.Random.InitState(seed);
 		Program.Run("battle_select", script, output);
 		Assert.DoesNotContain("[error]", output.ToString());
-		Assert.Equal(new[] { true, true, false, false, false, false, false, false, false }, seen[0]);
-		Assert.All(seen[1], Assert.False);
+		Assert.Equal(new bool?[] { true, true, false, false, false, false, false, false, false }, seen[0]);
+		Assert.All(seen[1], on => Assert.Equal(false, on));
 		Assert.All(effects, name => Assert.Equal("Effect", GameObject.Find(name).GetComponent<Renderer>().sortingLayerName));
 	}
 

@@ -29,8 +29,6 @@ namespace UnityEngine
 	public class ParticleSystem : Component
 	{
 		public bool enableEmission = true;
-		public int particleCount { get; private set; }
-		public void Emit(int count) { particleCount += count; }
 	}
 
 	public class ParticleEmitter : Component
