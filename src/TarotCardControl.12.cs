@@ -296,6 +296,14 @@ public partial class TarotCardControl : Photon.MonoBehaviour
         {
             return;
         }
+        // Only the turn holder reads its cursor. The other client hides the panel here and then
+        // follows the display RPC that the turn holder sends after this call.
+        if ((cardcontrol.TURN == cardcontrol.PLAYER1 && !cardcontrol.MASTER)
+            || (cardcontrol.TURN == cardcontrol.PLAYER2 && !cardcontrol.GUEST))
+        {
+            card_effect.transform.localPosition = ptcposi;
+            return;
+        }
         // A zero-length Physics2D ray acts as a point test at the cursor. It only hits objects
         // that have a Collider2D.
         RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero);
