@@ -227,8 +227,11 @@ public partial class TarotCardControl : Photon.MonoBehaviour
             yield return new WaitForSeconds(1.0f);
             // OnCompleteHandler is sent before syometsuRPC, so all clients get the completion call
             // before the card is destroyed.
-            photonView.RPC("OnCompleteHandler", PhotonTargets.All);
-            photonView.RPC("syometsuRPC", PhotonTargets.All, objtype);
+            if (PhotonNetwork.isMasterClient)
+            {
+                photonView.RPC("OnCompleteHandler", PhotonTargets.All);
+                photonView.RPC("syometsuRPC", PhotonTargets.All, objtype);
+            }
         }
     }
 
