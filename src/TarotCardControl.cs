@@ -551,44 +551,44 @@ public partial class TarotCardControl : Photon.MonoBehaviour
             //ターンチェンジ
             trumportarot = 0;
         }
-        else if (cardcontrol.TURN == cardcontrol.PLAYER1 && trumportarot == 0)
+        else if (cardcontrol.TURN == cardcontrol.PLAYER2 && trumportarot == 0)
         {
-            if (p1tc1 != null && p1tc1.transform.localPosition == ptcposi)
+            if (p2tc1 != null && p2tc1.transform.localPosition == ptcposi)
             {
-                p1tc1.transform.localPosition = p1tc1posi;
+                p2tc1.transform.localPosition = p1tc1posi;
             }
-            if (p1tc2 != null && p1tc2.transform.localPosition == ptcposi)
+            if (p2tc2 != null && p2tc2.transform.localPosition == ptcposi)
             {
-                p1tc2.transform.localPosition = p1tc2posi;
+                p2tc2.transform.localPosition = p1tc2posi;
             }
-            if (p1tc3 != null && p1tc3.transform.localPosition == ptcposi)
+            if (p2tc3 != null && p2tc3.transform.localPosition == ptcposi)
             {
-                p1tc3.transform.localPosition = p1tc3posi;
+                p2tc3.transform.localPosition = p1tc3posi;
             }
-            if (p1tc4 != null && p1tc4.transform.localPosition == ptcposi)
+            if (p2tc4 != null && p2tc4.transform.localPosition == ptcposi)
             {
-                p1tc4.transform.localPosition = p1tc4posi;
+                p2tc4.transform.localPosition = p1tc4posi;
             }
 
-            if (cardcontrol.p1c[0] != -1 && cardcontrol.p1c1.transform.localPosition == p1c1posi)
+            if (cardcontrol.p2c[0] != -1 && cardcontrol.p2c1.transform.localPosition == p1c1posi)
             {
-                cardcontrol.p1c1.transform.localPosition = ptcposi;
+                cardcontrol.p2c1.transform.localPosition = ptcposi;
             }
-            if (cardcontrol.p1c[1] != -1 && cardcontrol.p1c2.transform.localPosition == p1c2posi)
+            if (cardcontrol.p2c[1] != -1 && cardcontrol.p2c2.transform.localPosition == p1c2posi)
             {
-                cardcontrol.p1c2.transform.localPosition = ptcposi;
+                cardcontrol.p2c2.transform.localPosition = ptcposi;
             }
-            if (cardcontrol.p1c[2] != -1 && cardcontrol.p1c3.transform.localPosition == p1c3posi)
+            if (cardcontrol.p2c[2] != -1 && cardcontrol.p2c3.transform.localPosition == p1c3posi)
             {
-                cardcontrol.p1c3.transform.localPosition = ptcposi;
+                cardcontrol.p2c3.transform.localPosition = ptcposi;
             }
-            if (cardcontrol.p1c[3] != -1 && cardcontrol.p1c4.transform.localPosition == p1c4posi)
+            if (cardcontrol.p2c[3] != -1 && cardcontrol.p2c4.transform.localPosition == p1c4posi)
             {
-                cardcontrol.p1c4.transform.localPosition = ptcposi;
+                cardcontrol.p2c4.transform.localPosition = ptcposi;
             }
-            if (cardcontrol.p1c[4] != -1 && cardcontrol.p1c5.transform.localPosition == p1c5posi)
+            if (cardcontrol.p2c[4] != -1 && cardcontrol.p2c5.transform.localPosition == p1c5posi)
             {
-                cardcontrol.p1c5.transform.localPosition = ptcposi;
+                cardcontrol.p2c5.transform.localPosition = ptcposi;
             }
             //ターンチェンジ
             trumportarot = 1;
