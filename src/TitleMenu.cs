@@ -285,8 +285,8 @@ public class TitleMenu : Photon.MonoBehaviour {
 		roomoption.isOpen = true;
 		roomoption.maxPlayers = 2;
 		
-		// Always requests the room name "test", visible, open, with at most 2 players.
-		PhotonNetwork.CreateRoom ("test", true, true, 2);
+		// Lets the server assign a unique room name, visible, open, with at most 2 players.
+		PhotonNetwork.CreateRoom (string.Empty, roomoption, null);
 	}
 
 	void credit_button(){
@@ -626,7 +626,7 @@ public class TitleMenu : Photon.MonoBehaviour {
 		// is on.
 		if (GameObject.Find ("/BGM_title") == null) {
 			if(PlayerPrefs.GetInt("BGM") == 0){
-				Instantiate(Resources.Load("BGM_title"));
+				Instantiate(Resources.Load("BGM_title")).name = "BGM_title";
 			}
 		}
 

@@ -7,9 +7,9 @@ using Xunit;
 /// <summary>The title music across screens, the title's PV slide, and GooglePlayGames.GameInfo.</summary>
 public class MusicTests
 {
-	const string Bgm = "/BGM_title(Clone)";
+	const string Bgm = "/BGM_title";
 
-	static int BgmCopies() { return Engine.All().Count(go => go.name == "BGM_title(Clone)"); }
+	static int BgmCopies() { return Engine.All().Count(go => go.name == "BGM_title"); }
 
 	/// <summary>The x, y of each "show PATH" line, in order.</summary>
 	static (float x, float y)[] Spots(string output, string path)

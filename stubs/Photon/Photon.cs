@@ -150,15 +150,10 @@ public static class PhotonNetwork
 	{
 		// As in PUN, matchmaking online needs a connected client that is not in a room.
 		if (!offlineMode && (!connected || inRoom)) return false;
-		var made = new Room { name = roomName ?? "", maxPlayers = roomOptions?.maxPlayers ?? 0, open = roomOptions?.isOpen ?? true, visible = roomOptions?.isVisible ?? true };
+		var made = new Room { name = roomName, maxPlayers = roomOptions?.maxPlayers ?? 0, open = roomOptions?.isOpen ?? true, visible = roomOptions?.isVisible ?? true };
 		if (offlineMode) { Join(made, true); Photon.Pun.Send("OnJoinedRoom"); }
 		else Photon.Pun.Answer(() => rooms.Add(made), () => { if (connected) return Join(made, true); rooms.Remove(made); return null; });
 		return true;
-	}
-
-	public static bool CreateRoom(string roomName, bool isVisible, bool isOpen, int maxPlayers)
-	{
-		return CreateRoom(roomName, new RoomOptions { isVisible = isVisible, isOpen = isOpen, maxPlayers = (byte)maxPlayers }, null);
 	}
 
 	/// <summary>Joins an open room with a free place, or sends OnPhotonRandomJoinFailed.</summary>
