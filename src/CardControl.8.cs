@@ -627,9 +627,11 @@ public partial class CardControl : Photon.MonoBehaviour {
 			p1c5.transform.localPosition = p1c5posi;
 		}
 		// The turn change goes out only after all five cards have been moved on this client.
-		// Because it targets PhotonTargets.All, each client that runs display sends its own
-		// turn_change_with_trumpcard RPC to everyone, so with two clients the receivers get it
-		// once per client that ran this method.
-		tarotcardcontrol.photonView.RPC("turn_change_with_trumpcard", PhotonTargets.All);
+		// It targets PhotonTargets.All and only the master client sends it, so every client
+		// gets it once.
+		if (PhotonNetwork.isMasterClient)
+		{
+			tarotcardcontrol.photonView.RPC("turn_change_with_trumpcard", PhotonTargets.All);
+		}
 	}
 }
