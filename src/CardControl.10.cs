@@ -341,9 +341,13 @@ public partial class CardControl : Photon.MonoBehaviour
     //ターン交換
     void turn_change()
     {
+        // turn_change runs on every client, so only the master client sends its RPCs to all.
         // This goes out before TURN is flipped, so tc1 still sees the player who is ending the
         // turn.
-        photonView.RPC("tc1", PhotonTargets.All);
+        if (PhotonNetwork.isMasterClient)
+        {
+            photonView.RPC("tc1", PhotonTargets.All);
+        }
 
         if (TURN == PLAYER1)
         {
@@ -355,9 +359,12 @@ public partial class CardControl : Photon.MonoBehaviour
         }
 
         //カードを集める演出
-        photonView.RPC("sweepcard", PhotonTargets.All);
+        if (PhotonNetwork.isMasterClient)
+        {
+            photonView.RPC("sweepcard", PhotonTargets.All);
 
-        tarotcardcontrol.photonView.RPC("turn_change_with_trumpcard", PhotonTargets.All);
+            tarotcardcontrol.photonView.RPC("turn_change_with_trumpcard", PhotonTargets.All);
+        }
 
         // This counts single turns. The season logic below depends on it being incremented first.
         turn_count++;
@@ -412,7 +419,10 @@ public partial class CardControl : Photon.MonoBehaviour
         }
 
         // This is sent last so tc2 sees the updated turn_count and now_turn.
-        photonView.RPC("tc2", PhotonTargets.All);
+        if (PhotonNetwork.isMasterClient)
+        {
+            photonView.RPC("tc2", PhotonTargets.All);
+        }
     }
 
     [PunRPC]
