@@ -93,7 +93,7 @@ public static class Program
 				if (button != null && button.activeInHierarchy && button.GetComponent<Button>().enabled)
 				{
 					object[] args = call.Length < 2 ? new object[0]
-						: new object[] { int.TryParse(call[1], out int n) ? n : (object)call[1] };
+						: new object[] { int.TryParse(call[1], out int n) ? n : call[1] };
 					if (!Engine.CallOnScene(call[0], args)) Engine.Print("[error] no script has " + call[0]);
 				}
 				break;

@@ -518,8 +518,7 @@ public partial class CardControl : Photon.MonoBehaviour
         {
             // Random.Range with int bounds excludes the upper one, so this yields 1 or 2. It
             // matches PLAYER1 or PLAYER2 only if those constants are 1 and 2.
-            int rannum = Random.Range(1, 3);
-            TURN = rannum;
+            TURN = Random.Range(1, 3);
         }
 
         Player_Name_S = GameObject.Find("Turnselect/Playername").GetComponent<Text>();

@@ -26,7 +26,7 @@ public class MainSoundScript : MonoBehaviour {
 		if (this.gameObject != null) {
 			// A BGM value of 1 turns music off. A destroyed instance compares equal to null, so a
 			// later copy can start playing again.
-			if (PlayerPrefs.GetInt("BGM") == (int)1) {
+			if (PlayerPrefs.GetInt("BGM") == 1) {
 				Destroy (this.gameObject);
 			} 
 			if (Application.loadedLevelName == "game") {

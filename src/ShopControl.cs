@@ -809,9 +809,9 @@ public class ShopControl : MonoBehaviour {
 	void Update(){
 		if (Input.GetMouseButtonDown (0)) {
 			// ScreenToWorldPoint keeps the camera's z value, and OverlapPoint ignores it by
-			// working on the x and y of the cast Vector2.
+			// working on the x and y of the Vector2 it takes.
 			Vector3 worldpoint = Camera.main.ScreenToWorldPoint (Input.mousePosition);
-			Collider2D ray = Physics2D.OverlapPoint ((Vector2)worldpoint);
+			Collider2D ray = Physics2D.OverlapPoint (worldpoint);
 
 			if(ray){
 				if (PlayerPrefs.GetInt ("SE") == 0) {

@@ -528,7 +528,7 @@ public partial class TarotCardControl : Photon.MonoBehaviour
                 }
             }
             Vector3 touchPoint = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-            Collider2D touchCollider = Physics2D.OverlapPoint((Vector2)touchPoint);
+            Collider2D touchCollider = Physics2D.OverlapPoint(touchPoint);
 
             if (touchCollider)
             {
