@@ -128,7 +128,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 		P2_d_stock = 0;
 		P2_c_stock = 0;
 		
-		SEASON = 1;
+		SEASON = SPRING;
 		
 		TURN = 0;
 

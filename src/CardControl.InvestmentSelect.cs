@@ -184,19 +184,19 @@ public partial class CardControl : Photon.MonoBehaviour
         stock_cashmaisu=GameObject.Find("/Central_menu/Turn_display/Image/Season").GetComponent<Text>();
         // SEASON is expected to be 1 to 4. Any other value leaves the previous season text in
         // place.
-        if(SEASON==1)
+        if(SEASON==SPRING)
         {
             stock_cashmaisu.text=string.Format("春");
         }
-        else if(SEASON==2)
+        else if(SEASON==SUMMER)
         {
             stock_cashmaisu.text=string.Format("夏");
         }
-        else if(SEASON==3)
+        else if(SEASON==AUTUMN)
         {
             stock_cashmaisu.text=string.Format("秋");
         }
-        else if(SEASON==4)
+        else if(SEASON==WINTER)
         {
             stock_cashmaisu.text=string.Format("冬");
         }

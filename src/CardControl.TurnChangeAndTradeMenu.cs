@@ -400,11 +400,11 @@ public partial class CardControl : Photon.MonoBehaviour
             // Winter (4) wraps back to SPRING.
             if (now_turn % 2 == 1)
             {
-                if (SEASON != 4)
+                if (SEASON != WINTER)
                 {
                     SEASON++;
                 }
-                else if (SEASON == 4)
+                else if (SEASON == WINTER)
                 {
                     SEASON = SPRING;
                 }
