@@ -739,7 +739,7 @@ public partial class CardControl : Photon.MonoBehaviour {
             Sound.PlaySe("attack");
         }
 
-        if (tarotcardcontrol.cardtarget == 1)  //ターゲットがp1の場合，p1のカードから
+        if (tarotcardcontrol.cardtarget == PLAYER1)  //ターゲットがp1の場合，p1のカードから
         {
             // Checking for -1 first keeps empty slots from being counted. Ids from 0 to 12 stay in
             // the hand.
@@ -782,7 +782,7 @@ public partial class CardControl : Photon.MonoBehaviour {
             // Resetting the target to 0 keeps the next call from acting again until a new target
             // is set.
             tarotcardcontrol.cardtarget = 0;
-        } else if (tarotcardcontrol.cardtarget == 2)   //ターゲットがp2の場合，p2のカードから
+        } else if (tarotcardcontrol.cardtarget == PLAYER2)   //ターゲットがp2の場合，p2のカードから
         {
             if ((p2c[0] != -1) && (p2c[0] > 12)) //持っているカードが１枚以上、またひっくりかえっているとき
                 {

@@ -15,7 +15,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 		//奉納カードのときに使う関数
         int dedcard = 0;
 		//プレイヤー１が対象
-		if (tarotcardcontrol.cardtarget == 1) {
+		if (tarotcardcontrol.cardtarget == PLAYER1) {
 				// A removed slot is cleared in all three parallel arrays (id, rank, suit)
 				// together, so the hand data stays consistent. Its sprite is moved back to the
 				// deck position.
@@ -60,7 +60,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 				display();//表示関数
 			}
 			//プレイヤー２が対象
-			else if (tarotcardcontrol.cardtarget == 2) {
+			else if (tarotcardcontrol.cardtarget == PLAYER2) {
 					if (p2c [0] != -1 && p2c [0] > 12 && p2c [0] < 26) {
 						p2c [0] = -1;//自分の手元から削除
 						p2cn [0] = -1;
@@ -115,7 +115,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 		//返却カードのときに使う関数
         int returncard = 0;
 		//プレイヤー１が対象
-		if (tarotcardcontrol.cardtarget == 1) {
+		if (tarotcardcontrol.cardtarget == PLAYER1) {
 			if (p1c [0] != -1 && p1c [0] > 25 && p1c [0] < 39) {
 					p1c [0] = -1;//自分の手元から削除
 					p1cn [0] = -1;
@@ -155,7 +155,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 				display();//表示関数
 		}
 			//プレイヤー２が対象
-			else if (tarotcardcontrol.cardtarget == 2) {
+			else if (tarotcardcontrol.cardtarget == PLAYER2) {
 				if (p2c [0] != -1 && p2c [0] > 25 && p2c [0] < 39) {
 						p2c [0] = -1;//自分の手元から削除
 						p2cn [0] = -1;
@@ -227,7 +227,7 @@ public partial class CardControl : Photon.MonoBehaviour {
         }
 		//未練カードのときにドローするのに使う関数
 		//プレイヤー１が対象
-		if (tarotcardcontrol.cardtarget == 1) {
+		if (tarotcardcontrol.cardtarget == PLAYER1) {
 				// Only occupied slots holding a card id below 39 are replaced with a new draw.
 				// Other slots keep their card, and empty (-1) slots stay empty. Nothing is
 				// compacted here, so slot positions are kept.
@@ -301,7 +301,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 				display();//カード表示関数
 		} 
 			//プレイヤー２が対象
-			else if (tarotcardcontrol.cardtarget == 2) {
+			else if (tarotcardcontrol.cardtarget == PLAYER2) {
 				if (p2c [0] != -1 && p2c [0] < 39) {
 						nowIcard++;//山札からめくった枚数を＋１
 						if (nowIcard == carduse.Length) {//もしも一回目山札が尽きたのなら捨て札を山札に移動させる

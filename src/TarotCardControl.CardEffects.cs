@@ -15,7 +15,7 @@ public partial class TarotCardControl : Photon.MonoBehaviour
         // either player's card hits player 2.
         if (cardcontrol.TURN == cardcontrol.PLAYER1 && p1tc[i] == SELECTION || (cardcontrol.TURN == cardcontrol.PLAYER2 && p2tc[i] == SELECTION))
         {
-            cardtarget = 2;
+            cardtarget = cardcontrol.PLAYER2;
             // The message is set up before selection_do discards the cards. Both run with
             // cardtarget already at 2, so the text names player 2.
             selection2();
@@ -24,7 +24,7 @@ public partial class TarotCardControl : Photon.MonoBehaviour
         }
         else if (cardcontrol.TURN == cardcontrol.PLAYER1 && p1tc[i] == DEDICATION || (cardcontrol.TURN == cardcontrol.PLAYER2 && p2tc[i] == DEDICATION))
         {
-            cardtarget = 2;
+            cardtarget = cardcontrol.PLAYER2;
             // The count must come back from dedication_do before dedication2 runs, because the
             // message shows heart_count * 200. For example, 3 hearts gives 600D.
             heart_count = cardcontrol.dedication_do();
@@ -33,7 +33,7 @@ public partial class TarotCardControl : Photon.MonoBehaviour
         }
         else if (cardcontrol.TURN == cardcontrol.PLAYER1 && p1tc[i] == RETURN1 || (cardcontrol.TURN == cardcontrol.PLAYER2 && p2tc[i] == RETURN1))
         {
-            cardtarget = 2;
+            cardtarget = cardcontrol.PLAYER2;
             // return2 shows heart_count * 80 as the loss, so the count has to be set first. For
             // example, 2 hearts gives 160D.
             heart_count = cardcontrol.return_do();
@@ -42,7 +42,7 @@ public partial class TarotCardControl : Photon.MonoBehaviour
         }
         else if (cardcontrol.TURN == cardcontrol.PLAYER1 && p1tc[i] == RETENTION || (cardcontrol.TURN == cardcontrol.PLAYER2 && p2tc[i] == RETENTION))
         {
-            cardtarget = 2;
+            cardtarget = cardcontrol.PLAYER2;
             retention2();
             cardcontrol.retention_do();
             return;
@@ -455,9 +455,9 @@ public partial class TarotCardControl : Photon.MonoBehaviour
         target_select.transform.localPosition = cardcontrol.drowturnposi;
         TCtext = GameObject.Find("/Taroteffect/Image/Text").GetComponent<Text>();
         // cardtarget is expected to be 1 or 2. Any other value leaves the previous text on screen.
-        if (cardtarget == 2)
+        if (cardtarget == cardcontrol.PLAYER2)
             TCtext.text = string.Format("{0}のスペード以外のカードを捨てました", cardcontrol.playername2);
-        else if (cardtarget == 1)
+        else if (cardtarget == cardcontrol.PLAYER1)
             TCtext.text = string.Format("{0}のスペード以外のカードを捨てました", cardcontrol.playername1);
     }
 
@@ -479,11 +479,11 @@ public partial class TarotCardControl : Photon.MonoBehaviour
         target_select.transform.localPosition = cardcontrol.drowturnposi;
         TCtext = GameObject.Find("/Taroteffect/Image/Text").GetComponent<Text>();
 
-        if (cardtarget == 1)
+        if (cardtarget == cardcontrol.PLAYER1)
         {
             TCtext.text = string.Format("{0}は{1}Dを得た", cardcontrol.playername1, heart_count * 200);
         }
-        else if (cardtarget == 2)
+        else if (cardtarget == cardcontrol.PLAYER2)
         {
             TCtext.text = string.Format("{0}は{1}Dを得た", cardcontrol.playername2, heart_count * 200);
         }
@@ -505,9 +505,9 @@ public partial class TarotCardControl : Photon.MonoBehaviour
         taroteffect.transform.localPosition = menuposi;
         target_select.transform.localPosition = cardcontrol.drowturnposi;
         TCtext = GameObject.Find("/Taroteffect/Image/Text").GetComponent<Text>();
-        if (cardtarget == 2)
+        if (cardtarget == cardcontrol.PLAYER2)
             TCtext.text = string.Format("{0}は{1}Dを失った", cardcontrol.playername2, heart_count * 80);
-        else if (cardtarget == 1)
+        else if (cardtarget == cardcontrol.PLAYER1)
             TCtext.text = string.Format("{0}は{1}Dを失った", cardcontrol.playername1, heart_count * 80);
         
     }
@@ -528,9 +528,9 @@ public partial class TarotCardControl : Photon.MonoBehaviour
         taroteffect.transform.localPosition = menuposi;
         target_select.transform.localPosition = cardcontrol.drowturnposi;
         TCtext = GameObject.Find("/Taroteffect/Image/Text").GetComponent<Text>();
-        if (cardtarget == 1)
+        if (cardtarget == cardcontrol.PLAYER1)
             TCtext.text = string.Format("{0}はクラブ以外のカードを引き直しました", cardcontrol.playername1);
-        else if (cardtarget == 2)
+        else if (cardtarget == cardcontrol.PLAYER2)
             TCtext.text = string.Format("{0}はクラブ以外のカードを引き直しました", cardcontrol.playername2);
     }
 

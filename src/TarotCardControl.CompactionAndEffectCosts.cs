@@ -977,12 +977,12 @@ public partial class TarotCardControl : Photon.MonoBehaviour
     {
 
 
-        if (cardtarget == 1)
+        if (cardtarget == cardcontrol.PLAYER1)
         {
 
             cardcontrol.P1_cash += heart_count * 200;
         }
-        else if (cardtarget == 2)
+        else if (cardtarget == cardcontrol.PLAYER2)
         {
 
             cardcontrol.P2_cash += heart_count * 200;
@@ -997,12 +997,12 @@ public partial class TarotCardControl : Photon.MonoBehaviour
     public void eeRetu_2()
     {
 
-        if (cardtarget == 1)
+        if (cardtarget == cardcontrol.PLAYER1)
         {
 
             cardcontrol.P1_cash -= heart_count * 80;
         }
-        else if (cardtarget == 2)
+        else if (cardtarget == cardcontrol.PLAYER2)
         {
 
             cardcontrol.P2_cash -= heart_count * 80;

@@ -300,25 +300,25 @@ public partial class TarotCardControl : Photon.MonoBehaviour
 		// Target-selection cards set cardtarget, apply their effect and return at once, so the
 		// hand-layout code below runs only for EXCHANGE, REALIZATION and SWAPHAND.
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[selecttc-1]==SELECTION||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[selecttc-5]==SELECTION){//選抜
-			cardtarget=1;
+			cardtarget=cardcontrol.PLAYER1;
 			selection2();
 			cardcontrol.selection_do();
 			return;
 		}
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[selecttc-1]==DEDICATION||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[selecttc-5]==DEDICATION){//献身
-			cardtarget=1;
+			cardtarget=cardcontrol.PLAYER1;
 			heart_count=cardcontrol.dedication_do();
 			dedication2();
 			return;
 		}
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[selecttc-1]==RETURN1||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[selecttc-5]==RETURN1){//返品
-			cardtarget=1;
+			cardtarget=cardcontrol.PLAYER1;
 			heart_count=cardcontrol.return_do();
 			return2();
 			return;
 		}
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[selecttc-1]==RETENTION||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[selecttc-5]==RETENTION){//保険
-			cardtarget=1;
+			cardtarget=cardcontrol.PLAYER1;
 			retention2();
 			cardcontrol.retention_do();
 			return;
@@ -433,25 +433,25 @@ public partial class TarotCardControl : Photon.MonoBehaviour
 			return;
 		}
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[selecttc-1]==SELECTION||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[selecttc-5]==SELECTION){//選抜
-			cardtarget=2;
+			cardtarget=cardcontrol.PLAYER2;
 			selection2();
 			cardcontrol.selection_do();
 			return;
 		}
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[selecttc-1]==DEDICATION||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[selecttc-5]==DEDICATION){//献身
-			cardtarget=2;
+			cardtarget=cardcontrol.PLAYER2;
 			heart_count=cardcontrol.dedication_do();
 			dedication2();
 			return;
 		}
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[selecttc-1]==RETURN1||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[selecttc-5]==RETURN1){//返品
-			cardtarget=2;
+			cardtarget=cardcontrol.PLAYER2;
 			heart_count=cardcontrol.return_do();
 			return2();
 			return;
 		}
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[selecttc-1]==RETENTION||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[selecttc-5]==RETENTION){//保険
-			cardtarget=2;
+			cardtarget=cardcontrol.PLAYER2;
 			retention2();
 			cardcontrol.retention_do();
 			return;
@@ -547,25 +547,25 @@ public partial class TarotCardControl : Photon.MonoBehaviour
 	//cpu
 	public void target_Player1_cpu(int i){
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[i]==SELECTION||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[i]==SELECTION){//選抜
-			cardtarget=1;
+			cardtarget=cardcontrol.PLAYER1;
 			selection2();
 			cardcontrol.selection_do();
 			return;
 		}
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[i]==DEDICATION||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[i]==DEDICATION){//献身
-			cardtarget=1;
+			cardtarget=cardcontrol.PLAYER1;
 			heart_count=cardcontrol.dedication_do();
 			dedication2();
 			return;
 		}
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[i]==RETURN1||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[i]==RETURN1){//返品
-			cardtarget=1;
+			cardtarget=cardcontrol.PLAYER1;
 			heart_count=cardcontrol.return_do();
 			return2();
 			return;
 		}
 		if(cardcontrol.TURN==cardcontrol.PLAYER1&&p1tc[i]==RETENTION||cardcontrol.TURN==cardcontrol.PLAYER2&&p2tc[i]==RETENTION){//保険
-			cardtarget=1;
+			cardtarget=cardcontrol.PLAYER1;
 			retention2();
 			cardcontrol.retention_do();
 			return;
