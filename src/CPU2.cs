@@ -688,14 +688,14 @@ public class CPU2 : MonoBehaviour
 
     void max_discard(int drawcard)
     {
-        int max = 0;
+        int lowest = 0;
         int discardnumber = 5;
-        max = 1 + cc.Icard[drawcard] % 13;
+        lowest = 1 + cc.Icard[drawcard] % 13;
         for (int i = 0; i < cc.p2c.Length; i++)
         {
-            if (cc.p2cn[i] < max)
+            if (cc.p2cn[i] < lowest)
             {
-                max = cc.p2cn[i];
+                lowest = cc.p2cn[i];
                 discardnumber = i;
             }
         }
@@ -4097,26 +4097,25 @@ public class CPU2 : MonoBehaviour
             {
                 //プレイヤーを勝たせてはならん。
 
-                int min = cc.P1_s_stock * cc.s_stock_value;
-                // min actually tracks the largest holding value here. A later suit wins only if
-                // strictly larger, so ties keep the earlier suit.
-                int wmin = 1;
-                if (cc.P1_h_stock * cc.h_stock_value > min)
+                int most = cc.P1_s_stock * cc.s_stock_value;
+                // A later suit wins only if strictly larger, so ties keep the earlier suit.
+                int mostsuit = 1;
+                if (cc.P1_h_stock * cc.h_stock_value > most)
                 {
-                    wmin = 2;
-                    min = cc.P1_h_stock * cc.h_stock_value;
+                    mostsuit = 2;
+                    most = cc.P1_h_stock * cc.h_stock_value;
                 }
-                if (cc.P1_d_stock * cc.d_stock_value > min)
+                if (cc.P1_d_stock * cc.d_stock_value > most)
                 {
-                    wmin = 3;
-                    min = cc.P1_d_stock * cc.d_stock_value;
+                    mostsuit = 3;
+                    most = cc.P1_d_stock * cc.d_stock_value;
                 }
-                if (cc.P1_c_stock * cc.c_stock_value > min)
+                if (cc.P1_c_stock * cc.c_stock_value > most)
                 {
-                    wmin = 4;
-                    min = cc.P1_c_stock * cc.c_stock_value;
+                    mostsuit = 4;
+                    most = cc.P1_c_stock * cc.c_stock_value;
                 }
-                switch (wmin)
+                switch (mostsuit)
                 {
                     case 1:
                         investment_spade_minus();

@@ -811,14 +811,14 @@ public class ShopControl : MonoBehaviour {
 			// ScreenToWorldPoint keeps the camera's z value, and OverlapPoint ignores it by
 			// working on the x and y of the Vector2 it takes.
 			Vector3 worldpoint = Camera.main.ScreenToWorldPoint (Input.mousePosition);
-			Collider2D ray = Physics2D.OverlapPoint (worldpoint);
+			Collider2D hit = Physics2D.OverlapPoint (worldpoint);
 
-			if(ray){
+			if(hit){
 				if (PlayerPrefs.GetInt ("SE") == 0) {
 					Sound.PlaySe ("click", -1);//クリック音
 				}
 
-				GameObject thisgameobj = ray.transform.gameObject;
+				GameObject thisgameobj = hit.transform.gameObject;
 				// Each card on the grid is matched by its scene path. deletecard must run before
 				// the detail is moved up: it parks every grid card at downposi and sets syosai to
 				// 1, and then only the chosen card's detail is placed at upposi.
