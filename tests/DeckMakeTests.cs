@@ -85,7 +85,7 @@ public class DeckMakeTests
 		string output = Edit(play, "press /a tcsubtract " + Wand, "press /a tcsubtract " + Balance, "press /a tcadd " + Balance,
 			"press /1page/Canvas/decide save_deck", "show /1page/shortage", "prefs p1tc_deck0 p1tc_deck1",
 			"click /1page/edit_advance/Advance", "show /1page/shortage", "show /1pageup/up_advance");
-		InOrder(output, "[show] /1page/shortage active=True pos=(2, 0, 0)", "[prefs] p1tc_deck0 = 12", "[prefs] p1tc_deck1 = 23",
+		InOrder(output, "[show] /1page/shortage active=True pos=(2, 0, 0)", "[prefs] p1tc_deck0 = " + Wand, "[prefs] p1tc_deck1 = " + Balance,
 			"[show] /1page/shortage active=True pos=(-2, -1000, 0)", "[show] /1pageup/up_advance active=True pos=(-0.18, -15.364418, 0)");
 		Assert.DoesNotContain("[scene] title", output);
 	}

@@ -87,7 +87,7 @@ public class MatchRuleTests
 
 	static readonly Vector3 menuposi = new Vector3(2.33f, 0.17f, 0);
 
-	// ---- the slips of the issues ----
+	// ---- slips mended in the scripts ----
 
 	[Fact]
 	public void PickingASuitToInvestInReachesInvestmentDisplayAsAnRpc()
@@ -127,7 +127,7 @@ public class MatchRuleTests
 			m.Stop = x => played && !Driver.At(x.TC.taroteffect, menuposi) || x.CC.turn_count > 1;
 			string output = m.Run(play);
 			Assert.True(played, cpu);
-			Assert.Equal(cpu == "cpu2" ? 23 : 24, m.TC.p2tc[0]);
+			Assert.Equal(cpu == "cpu2" ? m.TC.BALANCE : m.TC.MERCY, m.TC.p2tc[0]);
 			Assert.Matches(@"\[text\] /Taroteffect/Image/Text = \S+は0Dを得た", output);
 			Assert.DoesNotContain("符価が10%", output);
 		}
@@ -179,7 +179,7 @@ public class MatchRuleTests
 			("diamond_do", () => cc.diamond_do(), () => new[] { cc.drawcard2 }),
 			("clover_do", () => cc.clover_do(), () => new[] { cc.drawcard2 }),
 			("renewal_do", () => cc.renewal_do(), () => new int[0]),
-			("retention_do", () => { tc.cardtarget = 1; cc.retention_do(); }, () => new int[0]),
+			("retention_do", () => { tc.cardtarget = cc.PLAYER1; cc.retention_do(); }, () => new int[0]),
 		};
 		var wrong = new List<string>();
 		foreach (var (name, draw, drawn) in sites)
@@ -370,7 +370,7 @@ public class MatchRuleTests
 		};
 		m.Stop = x => winner != 0;
 		string[] lines = m.Run(play).Split('\n');
-		Assert.Equal(2, winner);
+		Assert.Equal(m.CC.PLAYER2, winner);
 		Assert.True(assets >= 3000, "the winner has " + assets);
 		Assert.Contains("[text] /Game_Clear/Image/Playername = リズ", lines);
 		Assert.Contains("[text] /Game_Clear/Image/goal_value = 3000Dを達成しました", lines);

@@ -278,8 +278,8 @@ public class MatchTests
 			"[text] /Turn_Display/Image/Playername = ボビーのターンです▼",
 			"[text] /Central_menu/P2/P2_assets/Image/Cash = 650",          // going first pays the other 50
 			"[text] /Infometion/Image/trumpmaisu = 45",                     // the trump draw
-			"[show] tarotdrowturn active=True pos=(0, 3.07, 0)",            // odd turn: the tarot draw
-			"[show] tarotcarduse active=True pos=(2.33, 0.17, 0)",
+			"[show] tarotdrowturn active=True pos=" + Menu2,            // odd turn: the tarot draw
+			"[show] tarotcarduse active=True pos=" + Menu,
 			"[text] /Taroteffect/Image/Text = ボビーは0Dを得た",               // Salary used
 			"[text] /Buying/Image/total = 40 × 2 = 80",
 			"[text] " + Cash + " = 520",
@@ -297,7 +297,7 @@ public class MatchTests
 			at = o.IndexOf(step, at);
 			Assert.True(at >= 0, "missing in order: " + step);
 		}
-		Assert.DoesNotContain("[show] tarotdrowturn active=True pos=(0, 3.07, 0)", o.Substring(o.IndexOf("[text] /Turn_Display/Image/Turn = 2")));
+		Assert.DoesNotContain("[show] tarotdrowturn active=True pos=" + Menu2, o.Substring(o.IndexOf("[text] /Turn_Display/Image/Turn = 2")));
 		int invested = int.Parse(Value(Lines(o, "[text] /Central_menu/Level_" + suit + "/Image/Investment = ").First()));
 		Assert.True(invested > 0);
 		Assert.Equal("[text] /Investing/Image/After/total_a = " + invested, Lines(o.Substring(o.IndexOf("[se] card")), "[text] /Investing/Image/After/total_a = ").First().Trim());
@@ -321,7 +321,7 @@ public class MatchTests
 		Assert.DoesNotContain("[error]", o);
 		int[] cash = Lines(o, "[show] " + Cash).Select(l => int.Parse(l.Substring(l.IndexOf("text=") + 5))).ToArray();
 		Assert.Equal(cash[0] - 50, cash[1]);
-		Assert.Equal("[show] tarotcarduse active=True pos=(2.33, 0.17, 0)", Lines(o, "[show] tarotcarduse").Last());
+		Assert.Equal("[show] tarotcarduse active=True pos=" + Menu, Lines(o, "[show] tarotcarduse").Last());
 	}
 
 	[Fact]
@@ -343,7 +343,7 @@ public class MatchTests
 		Assert.Equal(new[] { 1, 1, 1, 1 }, tc.p1tc);
 		Assert.Equal(-1, tc.drowtcard);
 		Assert.Equal(4, Engine.All().Count(g => g.name == "Salary(Clone)" && g.transform.localPosition.y < 0));
-		Assert.Equal("[show] tarotcarduse active=True pos=(2.33, 0.17, 0)", Lines(o, "[show] tarotcarduse").Last());
+		Assert.Equal("[show] tarotcarduse active=True pos=" + Menu, Lines(o, "[show] tarotcarduse").Last());
 	}
 
 	/// <summary>Plays with the simple player until the line is printed; returns the output.</summary>
@@ -358,7 +358,7 @@ public class MatchTests
 	}
 
 	[Theory]
-	[InlineData("press /Canvas/Image/cpu1 cpu1_battle", 1, "リズ")]
+	[InlineData(Start, 1, "リズ")]
 	[InlineData("press /Canvas/Image/cpu2 cpu2_battle", 3, "キャロル")]
 	public void CpuTakesItsTurnOneStepPerClick(string press, int seed, string cpu)
 	{
