@@ -29,7 +29,7 @@ public class MatchTests
 	{
 		readonly StringWriter output;
 		readonly Queue<string> queue = new Queue<string>();
-		int looked = -1, moves;
+		int lookStart = -1, moves;
 		readonly int maxMoves;
 		public bool Done, Passive;
 		/// <summary>Full hands met on the player's turn: trump, tarot.</summary>
@@ -54,7 +54,7 @@ public class MatchTests
 		Dictionary<string, string> Board()
 		{
 			var seen = new Dictionary<string, string>();
-			foreach (string l in output.ToString().Substring(looked).Split('\n').Where(l => l.StartsWith("[show] ")))
+			foreach (string l in output.ToString().Substring(lookStart).Split('\n').Where(l => l.StartsWith("[show] ")))
 			{
 				string[] p = l.Substring(7).Split(' ', 2);
 				seen[p[0]] = p[1];
@@ -79,17 +79,17 @@ public class MatchTests
 				act();
 				if (queue.Count > 0) return;
 			}
-			if (looked < 0)
+			if (lookStart < 0)
 			{
-				looked = text.Length;
+				lookStart = text.Length;
 				foreach (string p in Panels) queue.Enqueue("show " + p);
 				return;
 			}
-			Dictionary<string, string> b = Board();
-			looked = -1;
+			Dictionary<string, string> board = Board();
+			lookStart = -1;
 			moves++;
-			bool at(string panel, string pos) { return b.TryGetValue(panel, out string s) && s.Contains("pos=" + pos); }
-			bool mine = b["Waku1_Turn"].StartsWith("active=True");
+			bool at(string panel, string pos) { return board.TryGetValue(panel, out string s) && s.Contains("pos=" + pos); }
+			bool mine = board["Waku1_Turn"].StartsWith("active=True");
 			if (!mine || at("touchtostart", Menu) || at("game_clear", Menu) || at("replay", Menu)) { queue.Enqueue("click"); return; }
 			if (at("turnselect", Menu)) queue.Enqueue("press /Turnselect/yes senkouselect");
 			else if (at("drowturn_MAX", Menu))
@@ -114,16 +114,16 @@ public class MatchTests
 			}
 			else if (at("toshicheck", Menu)) queue.Enqueue(Passive ? "press /Toshicheck/Image/no inventment_menu_no" : "press /Toshicheck/Image/yes inventment_menu_yes");
 			else if (at("investing", Menu3)) queue.Enqueue("press /Investing/Image/yes investment_decide");
-			else if (b["suitselect_s"].StartsWith("active=True")) Raise();
+			else if (board["suitselect_s"].StartsWith("active=True")) Raise();
 			else queue.Enqueue("click");
 		}
 
 		/// <summary>Clicks the first object found at one of the positions, by its name and position, then runs after.</summary>
-		void Pick(IEnumerable<string> paths, string[] positions, string after, Action done)
+		void Pick(IEnumerable<string> paths, string[] positions, string after, Action onPick)
 		{
 			Look(paths, seen =>
 			{
-				done();
+				onPick();
 				string hit = positions.SelectMany(pos => seen.Where(kv => kv.Value.Contains("pos=" + pos))
 					.Select(kv => kv.Key + " " + string.Join(" ", pos.Trim('(', ')').Split(", ").Take(2)))).FirstOrDefault();
 				queue.Enqueue(hit == null ? "click" : "click " + hit);
