@@ -127,160 +127,160 @@ public partial class CardControl : Photon.MonoBehaviour
 		}
 		
 		// stock_value per suit
-		double hoge1;
+		double scaled;
 		// Each value is rebuilt from the suit's base value, never from the previous result, so
 		// repeated calls don't compound. The multiplier is 1.0, 1.1, 1.25, 1.5, 1.75, 2.0 or 2.5
 		// for levels 1 to 7.
 		switch(Level_s)
 		{
 		case 1:		// NORMAL
-			hoge1 = s_stock_value_pri;
-			s_stock_value = (int)hoge1;
+			scaled = s_stock_value_pri;
+			s_stock_value = (int)scaled;
 			break;
 		case 2:
 			// Truncation with (int) drops the fraction; for example, a base of 15 at level 2 gives
 			// 16.5, which becomes 16.
-			hoge1 = s_stock_value_pri * 1.1;
-			s_stock_value = (int)hoge1;
+			scaled = s_stock_value_pri * 1.1;
+			s_stock_value = (int)scaled;
 			break;
 		case 3:
-			hoge1 = s_stock_value_pri * 1.25;
-			s_stock_value = (int)hoge1;
+			scaled = s_stock_value_pri * 1.25;
+			s_stock_value = (int)scaled;
 			break;
 		case 4:
-			hoge1 = s_stock_value_pri * 1.5;
-			s_stock_value = (int)hoge1;
+			scaled = s_stock_value_pri * 1.5;
+			s_stock_value = (int)scaled;
 			break;
 		case 5:
-			hoge1 = s_stock_value_pri * 1.75;
-			s_stock_value = (int)hoge1;
+			scaled = s_stock_value_pri * 1.75;
+			s_stock_value = (int)scaled;
 			break;
 		case 6:
-			hoge1 = s_stock_value_pri * 2.0;
-			s_stock_value = (int)hoge1;
+			scaled = s_stock_value_pri * 2.0;
+			s_stock_value = (int)scaled;
 			break;
 		case 7:		// MANKAN
-			hoge1 = s_stock_value_pri * 2.5;
-			s_stock_value = (int)hoge1;
+			scaled = s_stock_value_pri * 2.5;
+			s_stock_value = (int)scaled;
 			break;
 		default:
 			break;
 		}
 		// The per-suit multiply factor is applied after the level multiplier and truncated again.
 		// With base 100 at level 3 (125) and a factor of 1.5, the result is 187.
-		hoge1 = s_stock_value * s_multiply;
-		s_stock_value = (int)hoge1;
+		scaled = s_stock_value * s_multiply;
+		s_stock_value = (int)scaled;
 		
 		// H
 		switch(Level_h)
 		{
 		case 1:		// NORMAL
-			hoge1 = h_stock_value_pri;
-			h_stock_value = (int)hoge1;
+			scaled = h_stock_value_pri;
+			h_stock_value = (int)scaled;
 			break;
 		case 2:
-			hoge1 = h_stock_value_pri * 1.1;
-			h_stock_value = (int)hoge1;
+			scaled = h_stock_value_pri * 1.1;
+			h_stock_value = (int)scaled;
 			break;
 		case 3:
-			hoge1 = h_stock_value_pri * 1.25;
-			h_stock_value = (int)hoge1;
+			scaled = h_stock_value_pri * 1.25;
+			h_stock_value = (int)scaled;
 			break;
 		case 4:
-			hoge1 = h_stock_value_pri * 1.5;
-			h_stock_value = (int)hoge1;
+			scaled = h_stock_value_pri * 1.5;
+			h_stock_value = (int)scaled;
 			break;
 		case 5:
-			hoge1 = h_stock_value_pri * 1.75;
-			h_stock_value = (int)hoge1;
+			scaled = h_stock_value_pri * 1.75;
+			h_stock_value = (int)scaled;
 			break;
 		case 6:
-			hoge1 = h_stock_value_pri * 2.0;
-			h_stock_value = (int)hoge1;
+			scaled = h_stock_value_pri * 2.0;
+			h_stock_value = (int)scaled;
 			break;
 		case 7:		// MANKAN
-			hoge1 = h_stock_value_pri * 2.5;
-			h_stock_value = (int)hoge1;
+			scaled = h_stock_value_pri * 2.5;
+			h_stock_value = (int)scaled;
 			break;
 		default:
 			break;
 		}
-		hoge1 = h_stock_value * h_multiply;
-		h_stock_value = (int)hoge1;
+		scaled = h_stock_value * h_multiply;
+		h_stock_value = (int)scaled;
 
 		// D
 		switch(Level_d)
 		{
 		case 1:		// NORMAL
-			hoge1 = d_stock_value_pri;
-			d_stock_value = (int)hoge1;
+			scaled = d_stock_value_pri;
+			d_stock_value = (int)scaled;
 			break;
 		case 2:
-			hoge1 = d_stock_value_pri * 1.1;
-			d_stock_value = (int)hoge1;
+			scaled = d_stock_value_pri * 1.1;
+			d_stock_value = (int)scaled;
 			break;
 		case 3:
-			hoge1 = d_stock_value_pri * 1.25;
-			d_stock_value = (int)hoge1;
+			scaled = d_stock_value_pri * 1.25;
+			d_stock_value = (int)scaled;
 			break;
 		case 4:
-			hoge1 = d_stock_value_pri * 1.5;
-			d_stock_value = (int)hoge1;
+			scaled = d_stock_value_pri * 1.5;
+			d_stock_value = (int)scaled;
 			break;
 		case 5:
-			hoge1 = d_stock_value_pri * 1.75;
-			d_stock_value = (int)hoge1;
+			scaled = d_stock_value_pri * 1.75;
+			d_stock_value = (int)scaled;
 			break;
 		case 6:
-			hoge1 = d_stock_value_pri * 2.0;
-			d_stock_value = (int)hoge1;
+			scaled = d_stock_value_pri * 2.0;
+			d_stock_value = (int)scaled;
 			break;
 		case 7:		// MANKAN
-			hoge1 = d_stock_value_pri * 2.5;
-			d_stock_value = (int)hoge1;
+			scaled = d_stock_value_pri * 2.5;
+			d_stock_value = (int)scaled;
 			break;
 		default:
 			break;
 		}
-		hoge1 = d_stock_value * d_multiply;
-		d_stock_value = (int)hoge1;
+		scaled = d_stock_value * d_multiply;
+		d_stock_value = (int)scaled;
 
 		// C
 		switch(Level_c)
 		{
 		case 1:		// NORMAL
-			hoge1 = c_stock_value_pri;
-			c_stock_value = (int)hoge1;
+			scaled = c_stock_value_pri;
+			c_stock_value = (int)scaled;
 			break;
 		case 2:
-			hoge1 = c_stock_value_pri * 1.1;
-			c_stock_value = (int)hoge1;
+			scaled = c_stock_value_pri * 1.1;
+			c_stock_value = (int)scaled;
 			break;
 		case 3:
-			hoge1 = c_stock_value_pri * 1.25;
-			c_stock_value = (int)hoge1;
+			scaled = c_stock_value_pri * 1.25;
+			c_stock_value = (int)scaled;
 			break;
 		case 4:
-			hoge1 = c_stock_value_pri * 1.5;
-			c_stock_value = (int)hoge1;
+			scaled = c_stock_value_pri * 1.5;
+			c_stock_value = (int)scaled;
 			break;
 		case 5:
-			hoge1 = c_stock_value_pri * 1.75;
-			c_stock_value = (int)hoge1;
+			scaled = c_stock_value_pri * 1.75;
+			c_stock_value = (int)scaled;
 			break;
 		case 6:
-			hoge1 = c_stock_value_pri * 2.0;
-			c_stock_value = (int)hoge1;
+			scaled = c_stock_value_pri * 2.0;
+			c_stock_value = (int)scaled;
 			break;
 		case 7:		// MANKAN
-			hoge1 = c_stock_value_pri * 2.5;
-			c_stock_value = (int)hoge1;
+			scaled = c_stock_value_pri * 2.5;
+			c_stock_value = (int)scaled;
 			break;
 		default:
 			break;
 		}
-		hoge1 = c_stock_value * c_multiply;
-		c_stock_value = (int)hoge1;
+		scaled = c_stock_value * c_multiply;
+		c_stock_value = (int)scaled;
 
 	}
 
@@ -307,53 +307,53 @@ public partial class CardControl : Photon.MonoBehaviour
 			inventment_d = 0;
 			inventment_c = 0;
 			
-			double hoge1;
+			double scaled;
 			if(L7<= Invent_s)
 			{
 				Level_s = 7;
-				hoge1 = s_stock_value_pri * 2.5;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 2.5;
+				s_stock_value = (int)scaled;
 			}
 			else if(L6<= Invent_s)
 			{
 				Level_s = 6;
-				hoge1 = s_stock_value_pri * 2.0;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 2.0;
+				s_stock_value = (int)scaled;
 			}
 			else if(L5<= Invent_s)
 			{
 				Level_s = 5;
-				hoge1 = s_stock_value_pri * 1.75;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 1.75;
+				s_stock_value = (int)scaled;
 			}
 			else if(L4<= Invent_s)
 			{
 				Level_s = 4;
-				hoge1 = s_stock_value_pri * 1.5;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 1.5;
+				s_stock_value = (int)scaled;
 			}
 			else if(L3<= Invent_s)
 			{
 				Level_s = 3;
-				hoge1 = s_stock_value_pri * 1.25;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 1.25;
+				s_stock_value = (int)scaled;
 			}
 			else if(L2<= Invent_s)
 			{
 				Level_s = 2;
-				hoge1 = s_stock_value_pri * 1.1;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 1.1;
+				s_stock_value = (int)scaled;
 			}
 			else
 			{
 				Level_s = 1;
-				hoge1 = s_stock_value_pri;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri;
+				s_stock_value = (int)scaled;
 			}
 			// This is the same level and multiply rule as stock_value_display, inlined for one
 			// suit; any change to the rule must be made in every copy.
-			hoge1 = s_stock_value * s_multiply;
-			s_stock_value = (int)hoge1;
+			scaled = s_stock_value * s_multiply;
+			s_stock_value = (int)scaled;
 
 			break;
 			
@@ -369,47 +369,47 @@ public partial class CardControl : Photon.MonoBehaviour
 			if(L7<= Invent_h)
 			{
 				Level_h = 7;
-				hoge1 = h_stock_value_pri * 2.5;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 2.5;
+				h_stock_value = (int)scaled;
 			}
 			else if(L6<= Invent_h)
 			{
 				Level_h = 6;
-				hoge1 = h_stock_value_pri * 2.0;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 2.0;
+				h_stock_value = (int)scaled;
 			}
 			else if(L5<= Invent_h)
 			{
 				Level_h = 5;
-				hoge1 = h_stock_value_pri * 1.75;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 1.75;
+				h_stock_value = (int)scaled;
 			}
 			else if(L4<= Invent_h)
 			{
 				Level_h = 4;
-				hoge1 = h_stock_value_pri * 1.5;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 1.5;
+				h_stock_value = (int)scaled;
 			}
 			else if(L3<= Invent_h)
 			{
 				Level_h = 3;
-				hoge1 = h_stock_value_pri * 1.25;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 1.25;
+				h_stock_value = (int)scaled;
 			}
 			else if(L2<= Invent_h)
 			{
 				Level_h = 2;
-				hoge1 = h_stock_value_pri * 1.1;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 1.1;
+				h_stock_value = (int)scaled;
 			}
 			else
 			{
 				Level_h = 1;
-				hoge1 = h_stock_value_pri;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri;
+				h_stock_value = (int)scaled;
 			}
-			hoge1 = h_stock_value * h_multiply;
-			h_stock_value = (int)hoge1;
+			scaled = h_stock_value * h_multiply;
+			h_stock_value = (int)scaled;
 
 			break;
 			
@@ -426,47 +426,47 @@ public partial class CardControl : Photon.MonoBehaviour
 			if(L7<= Invent_d)
 			{
 				Level_d = 7;
-				hoge1 = d_stock_value_pri * 2.5;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 2.5;
+				d_stock_value = (int)scaled;
 			}
 			else if(L6<= Invent_d)
 			{
 				Level_d = 6;
-				hoge1 = d_stock_value_pri * 2.0;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 2.0;
+				d_stock_value = (int)scaled;
 			}
 			else if(L5<= Invent_d)
 			{
 				Level_d = 5;
-				hoge1 = d_stock_value_pri * 1.75;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 1.75;
+				d_stock_value = (int)scaled;
 			}
 			else if(L4<= Invent_d)
 			{
 				Level_d = 4;
-				hoge1 = d_stock_value_pri * 1.5;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 1.5;
+				d_stock_value = (int)scaled;
 			}
 			else if(L3<= Invent_d)
 			{
 				Level_d = 3;
-				hoge1 = d_stock_value_pri * 1.25;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 1.25;
+				d_stock_value = (int)scaled;
 			}
 			else if(L2<= Invent_d)
 			{
 				Level_d = 2;
-				hoge1 = d_stock_value_pri * 1.1;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 1.1;
+				d_stock_value = (int)scaled;
 			}
 			else
 			{
 				Level_d = 1;
-				hoge1 = d_stock_value_pri;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri;
+				d_stock_value = (int)scaled;
 			}
-			hoge1 = d_stock_value * d_multiply;
-			d_stock_value = (int)hoge1;
+			scaled = d_stock_value * d_multiply;
+			d_stock_value = (int)scaled;
 
 			break;
 			
@@ -481,47 +481,47 @@ public partial class CardControl : Photon.MonoBehaviour
 			if(L7<= Invent_c)
 			{
 				Level_c = 7;
-				hoge1 = c_stock_value_pri * 2.5;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 2.5;
+				c_stock_value = (int)scaled;
 			}
 			else if(L6<= Invent_c)
 			{
 				Level_c = 6;
-				hoge1 = c_stock_value_pri * 2.0;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 2.0;
+				c_stock_value = (int)scaled;
 			}
 			else if(L5<= Invent_c)
 			{
 				Level_c = 5;
-				hoge1 = c_stock_value_pri * 1.75;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 1.75;
+				c_stock_value = (int)scaled;
 			}
 			else if(L4<= Invent_c)
 			{
 				Level_c = 4;
-				hoge1 = c_stock_value_pri * 1.5;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 1.5;
+				c_stock_value = (int)scaled;
 			}
 			else if(L3<= Invent_c)
 			{
 				Level_c = 3;
-				hoge1 = c_stock_value_pri * 1.25;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 1.25;
+				c_stock_value = (int)scaled;
 			}
 			else if(L2<= Invent_c)
 			{
 				Level_c = 2;
-				hoge1 = c_stock_value_pri * 1.1;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 1.1;
+				c_stock_value = (int)scaled;
 			}
 			else
 			{
 				Level_c = 1;
-				hoge1 = c_stock_value_pri;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri;
+				c_stock_value = (int)scaled;
 			}
-			hoge1 = c_stock_value * c_multiply;
-			c_stock_value = (int)hoge1;
+			scaled = c_stock_value * c_multiply;
+			c_stock_value = (int)scaled;
 			
 			break;
 			
@@ -848,51 +848,51 @@ public partial class CardControl : Photon.MonoBehaviour
 			// SUIT SYUUTOKUSUMI ADD
 			Invent_s = Invent_s + inventment_s;
 			
-			double hoge1;
+			double scaled;
 			if(L7<= Invent_s)
 			{
 				Level_s = 7;
-				hoge1 = s_stock_value_pri * 2.5;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 2.5;
+				s_stock_value = (int)scaled;
 			}
 			else if(L6<= Invent_s)
 			{
 				Level_s = 6;
-				hoge1 = s_stock_value_pri * 2.0;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 2.0;
+				s_stock_value = (int)scaled;
 			}
 			else if(L5<= Invent_s)
 			{
 				Level_s = 5;
-				hoge1 = s_stock_value_pri * 1.75;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 1.75;
+				s_stock_value = (int)scaled;
 			}
 			else if(L4<= Invent_s)
 			{
 				Level_s = 4;
-				hoge1 = s_stock_value_pri * 1.5;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 1.5;
+				s_stock_value = (int)scaled;
 			}
 			else if(L3<= Invent_s)
 			{
 				Level_s = 3;
-				hoge1 = s_stock_value_pri * 1.25;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 1.25;
+				s_stock_value = (int)scaled;
 			}
 			else if(L2<= Invent_s)
 			{
 				Level_s = 2;
-				hoge1 = s_stock_value_pri * 1.1;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri * 1.1;
+				s_stock_value = (int)scaled;
 			}
 			else
 			{
 				Level_s = 1;
-				hoge1 = s_stock_value_pri;
-				s_stock_value = (int)hoge1;
+				scaled = s_stock_value_pri;
+				s_stock_value = (int)scaled;
 			}
-			hoge1 = s_stock_value * s_multiply;
-			s_stock_value = (int)hoge1;
+			scaled = s_stock_value * s_multiply;
+			s_stock_value = (int)scaled;
 			
 			break;
 			
@@ -908,47 +908,47 @@ public partial class CardControl : Photon.MonoBehaviour
 			if(L7<= Invent_h)
 			{
 				Level_h = 7;
-				hoge1 = h_stock_value_pri * 2.5;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 2.5;
+				h_stock_value = (int)scaled;
 			}
 			else if(L6<= Invent_h)
 			{
 				Level_h = 6;
-				hoge1 = h_stock_value_pri * 2.0;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 2.0;
+				h_stock_value = (int)scaled;
 			}
 			else if(L5<= Invent_h)
 			{
 				Level_h = 5;
-				hoge1 = h_stock_value_pri * 1.75;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 1.75;
+				h_stock_value = (int)scaled;
 			}
 			else if(L4<= Invent_h)
 			{
 				Level_h = 4;
-				hoge1 = h_stock_value_pri * 1.5;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 1.5;
+				h_stock_value = (int)scaled;
 			}
 			else if(L3<= Invent_h)
 			{
 				Level_h = 3;
-				hoge1 = h_stock_value_pri * 1.25;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 1.25;
+				h_stock_value = (int)scaled;
 			}
 			else if(L2<= Invent_h)
 			{
 				Level_h = 2;
-				hoge1 = h_stock_value_pri * 1.1;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri * 1.1;
+				h_stock_value = (int)scaled;
 			}
 			else
 			{
 				Level_h = 1;
-				hoge1 = h_stock_value_pri;
-				h_stock_value = (int)hoge1;
+				scaled = h_stock_value_pri;
+				h_stock_value = (int)scaled;
 			}
-			hoge1 = h_stock_value * h_multiply;
-			h_stock_value = (int)hoge1;
+			scaled = h_stock_value * h_multiply;
+			h_stock_value = (int)scaled;
 			
 			break;
 			
@@ -964,47 +964,47 @@ public partial class CardControl : Photon.MonoBehaviour
 			if(L7<= Invent_d)
 			{
 				Level_d = 7;
-				hoge1 = d_stock_value_pri * 2.5;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 2.5;
+				d_stock_value = (int)scaled;
 			}
 			else if(L6<= Invent_d)
 			{
 				Level_d = 6;
-				hoge1 = d_stock_value_pri * 2.0;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 2.0;
+				d_stock_value = (int)scaled;
 			}
 			else if(L5<= Invent_d)
 			{
 				Level_d = 5;
-				hoge1 = d_stock_value_pri * 1.75;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 1.75;
+				d_stock_value = (int)scaled;
 			}
 			else if(L4<= Invent_d)
 			{
 				Level_d = 4;
-				hoge1 = d_stock_value_pri * 1.5;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 1.5;
+				d_stock_value = (int)scaled;
 			}
 			else if(L3<= Invent_d)
 			{
 				Level_d = 3;
-				hoge1 = d_stock_value_pri * 1.25;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 1.25;
+				d_stock_value = (int)scaled;
 			}
 			else if(L2<= Invent_d)
 			{
 				Level_d = 2;
-				hoge1 = d_stock_value_pri * 1.1;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri * 1.1;
+				d_stock_value = (int)scaled;
 			}
 			else
 			{
 				Level_d = 1;
-				hoge1 = d_stock_value_pri;
-				d_stock_value = (int)hoge1;
+				scaled = d_stock_value_pri;
+				d_stock_value = (int)scaled;
 			}
-			hoge1 = d_stock_value * d_multiply;
-			d_stock_value = (int)hoge1;
+			scaled = d_stock_value * d_multiply;
+			d_stock_value = (int)scaled;
 			
 			break;
 			
@@ -1020,47 +1020,47 @@ public partial class CardControl : Photon.MonoBehaviour
 			if(L7<= Invent_c)
 			{
 				Level_c = 7;
-				hoge1 = c_stock_value_pri * 2.5;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 2.5;
+				c_stock_value = (int)scaled;
 			}
 			else if(L6<= Invent_c)
 			{
 				Level_c = 6;
-				hoge1 = c_stock_value_pri * 2.0;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 2.0;
+				c_stock_value = (int)scaled;
 			}
 			else if(L5<= Invent_c)
 			{
 				Level_c = 5;
-				hoge1 = c_stock_value_pri * 1.75;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 1.75;
+				c_stock_value = (int)scaled;
 			}
 			else if(L4<= Invent_c)
 			{
 				Level_c = 4;
-				hoge1 = c_stock_value_pri * 1.5;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 1.5;
+				c_stock_value = (int)scaled;
 			}
 			else if(L3<= Invent_c)
 			{
 				Level_c = 3;
-				hoge1 = c_stock_value_pri * 1.25;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 1.25;
+				c_stock_value = (int)scaled;
 			}
 			else if(L2<= Invent_c)
 			{
 				Level_c = 2;
-				hoge1 = c_stock_value_pri * 1.1;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri * 1.1;
+				c_stock_value = (int)scaled;
 			}
 			else
 			{
 				Level_c = 1;
-				hoge1 = c_stock_value_pri;
-				c_stock_value = (int)hoge1;
+				scaled = c_stock_value_pri;
+				c_stock_value = (int)scaled;
 			}
-			hoge1 = c_stock_value * c_multiply;
-			c_stock_value = (int)hoge1;
+			scaled = c_stock_value * c_multiply;
+			c_stock_value = (int)scaled;
 			
 			break;
 			

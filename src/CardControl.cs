@@ -754,14 +754,14 @@ public partial class CardControl : Photon.MonoBehaviour {
 			// Each value is scaled by its multiplier and truncated toward zero. At 40, a
 			// multiplier of 1 keeps 40, 1.5 gives 60 and 0.3 gives 12. Because the scaling uses
 			// the current value, each call compounds on the last result.
-			double tyber = s_stock_value * s_multiply;
-			s_stock_value = (int)tyber;
-			tyber = h_stock_value * h_multiply;
-			h_stock_value = (int)tyber;
-			tyber = d_stock_value * d_multiply;
-			d_stock_value = (int)tyber;
-			tyber = c_stock_value * c_multiply;
-			c_stock_value = (int)tyber;
+			double scaled = s_stock_value * s_multiply;
+			s_stock_value = (int)scaled;
+			scaled = h_stock_value * h_multiply;
+			h_stock_value = (int)scaled;
+			scaled = d_stock_value * d_multiply;
+			d_stock_value = (int)scaled;
+			scaled = c_stock_value * c_multiply;
+			c_stock_value = (int)scaled;
 
 			// Icard is reset to the identity order 0 to 51, and every card is marked unused.
 			for (int i = 0; i < Icard.Length; i++)
