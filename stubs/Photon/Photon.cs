@@ -65,8 +65,7 @@ public class PhotonView : Behaviour
 			MethodInfo m = Engine.Match(Engine.Methods(c.GetType(), methodName).Where(x => x.IsDefined(typeof(PunRPC))), parameters);
 			if (m == null) continue;
 			found = true;
-			try { Engine.Invoke(m, c, parameters); }
-			catch (Exception e) { Engine.Error(e); }
+			Engine.Run(m, c, parameters);
 		}
 		if (!found) Engine.Print("[error] RPC method '" + methodName + "' not found");
 	}

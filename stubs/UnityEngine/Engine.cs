@@ -134,7 +134,12 @@ namespace UnityEngine
 		{
 			MethodInfo m = Match(Methods(target.GetType(), name), args);
 			if (m == null) return null;
-			if (!caught) return Invoke(m, target, args);
+			return caught ? Run(m, target, args) : Invoke(m, target, args);
+		}
+
+		/// <summary>Calls m as the engine calls a script: an exception is printed and the frame goes on.</summary>
+		internal static object Run(MethodInfo m, object target, object[] args)
+		{
 			try { return Invoke(m, target, args); }
 			catch (Exception e) { Error(e); return null; }
 		}
@@ -151,8 +156,7 @@ namespace UnityEngine
 				MethodInfo m = s.destroyed ? null : Match(Methods(s.GetType(), name), args);
 				if (m == null) continue;
 				any = true;
-				try { Invoke(m, s, args); }
-				catch (Exception e) { Error(e); }
+				Run(m, s, args);
 			}
 			return any;
 		}
