@@ -322,10 +322,12 @@ public partial class CardControl : Photon.MonoBehaviour {
 			
 			// When the pile is used up, the master client is asked to reshuffle. reuse_do leaves
 			// nowIcard on the last card still held, so it is moved on one before the read.
+			// On a guest the reshuffle comes later, so the index wraps into the deck instead.
 			if(nowIcard == carduse.Length)
 			{
 				photonView.RPC("reuse_do",PhotonTargets.MasterClient);
 				nowIcard++;
+				nowIcard %= carduse.Length;
 			}
 
 			// drawcard1 holds the pending card until ed places it into a hand slot and sets it
@@ -395,6 +397,7 @@ public partial class CardControl : Photon.MonoBehaviour {
 		{
 			photonView.RPC("reuse_do",PhotonTargets.MasterClient);
 			nowIcard++;
+			nowIcard %= carduse.Length;
 		}
 
 		drawcard1 = carduse[nowIcard];

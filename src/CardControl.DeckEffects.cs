@@ -72,6 +72,7 @@ public partial class CardControl : Photon.MonoBehaviour {
         if (nowIcard == carduse.Length) {
             photonView.RPC("reuse_do", PhotonTargets.MasterClient);
             nowIcard++;
+            nowIcard %= carduse.Length;
         }
         drawcard2 = carduse[nowIcard];
         // Icard values 0 to 51 split into a number from 1 to 13 and a group from 0 to 3. For
@@ -507,6 +508,7 @@ public partial class CardControl : Photon.MonoBehaviour {
                 if (nowIcard == carduse.Length) {
                     photonView.RPC("reuse_do", PhotonTargets.MasterClient);
                     nowIcard++;
+                    nowIcard %= carduse.Length;
                 }
                 p1c[i] = carduse[nowIcard];     //プレイヤーのカード配列に格納
                 // Same derivation as the drawn card: a number from 1 to 13 and a group from 0 to
@@ -554,6 +556,7 @@ public partial class CardControl : Photon.MonoBehaviour {
                 if (nowIcard == carduse.Length) {
                     photonView.RPC("reuse_do", PhotonTargets.MasterClient);
                     nowIcard++;
+                    nowIcard %= carduse.Length;
                 }
                 p2c[i] = carduse[nowIcard];     //プレイヤーのカード配列に格納
                 p2cn[i] = 1 + (Icard[p2c[i]] % 13);

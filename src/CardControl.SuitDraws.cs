@@ -115,6 +115,7 @@ public partial class CardControl : Photon.MonoBehaviour
             // handles it.
             photonView.RPC("reuse_do", PhotonTargets.MasterClient);
             nowIcard++;
+            nowIcard %= carduse.Length;
         }
         // drawcard2 holds an index into Icard, not a card face. The face comes from Icard below.
         drawcard2 = carduse[nowIcard];            　    //山札から一番上を引く
@@ -478,6 +479,7 @@ public partial class CardControl : Photon.MonoBehaviour
             // Only the master client receives this request to reuse the deck.
             photonView.RPC("reuse_do",PhotonTargets.MasterClient);
             nowIcard++;
+            nowIcard %= carduse.Length;
         }
         // This holds an index into Icard, and the face is read from Icard below.
         drawcard2 = carduse[nowIcard];            　    //山札から一番上を引く
@@ -836,6 +838,7 @@ public partial class CardControl : Photon.MonoBehaviour
             // The request to reuse the deck is sent to the master client alone.
             photonView.RPC("reuse_do", PhotonTargets.MasterClient);
             nowIcard++;
+            nowIcard %= carduse.Length;
         }
         // This holds an index into Icard, and the face comes from Icard.
         drawcard2 = carduse[nowIcard];            　    //山札から一番上を引く

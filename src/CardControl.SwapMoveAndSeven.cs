@@ -329,10 +329,12 @@ public partial class CardControl : Photon.MonoBehaviour {
 
 		// Once the index reaches the array length, the master client is asked to run reuse_do.
 		// That leaves nowIcard on the last card still held, so it is moved on one before the read.
+		// On a guest the reshuffle comes later, so the index wraps into the deck instead.
 		if(nowIcard == carduse.Length)
 		{
 			photonView.RPC ("reuse_do", PhotonTargets.MasterClient);
 			nowIcard++;
+			nowIcard %= carduse.Length;
 		}
 
 		// drawcard2 is the deck slot's value. Icard converts it to the card number used for rank
