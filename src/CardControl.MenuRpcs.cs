@@ -451,6 +451,9 @@ public partial class CardControl : Photon.MonoBehaviour
         kessan_display.transform.localPosition = drowturnposi;
         naturalphenomenon.NP_forecast_S.transform.localPosition = drowturnposi;
         naturalphenomenon.NP_event_S.transform.localPosition = drowturnposi;
+        // A roll with no event (2) that a guest asked for is cleared here, as menu_update13_2
+        // does on the master's own click, so the next year-end rolls again.
+        if (naturalphenomenon.npcheck == 2) naturalphenomenon.npcheck = 0;
     }
 
 

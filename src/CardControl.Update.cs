@@ -236,7 +236,8 @@ public partial class CardControl : Photon.MonoBehaviour {
 
                     // npcheck is read straight after the forecast RPC is sent. On a client that
                     // does not run it locally, the value may still be the old one in the same
-                    // frame, and then nothing further happens on this click.
+                    // frame; its next click then closes the year through the 決算 branch, whose
+                    // menu_update10_1 clears the master's 2.
                     if (naturalphenomenon.npcheck == 2) {
                         photonView.RPC ("menu_update13_2", PhotonTargets.All);
                         if (P1_assets >= goal && TURN == PLAYER1) {
